@@ -1300,6 +1300,9 @@ namespace Name {
             table1?.Delete();
             table2?.Delete();
             table3?.Delete();
+            block1?.Delete();
+            block2?.Delete();
+            block3?.Delete();
             containerProp1?.AttachedBlip?.Delete();
             containerProp2?.AttachedBlip?.Delete();
             containerProp3?.AttachedBlip?.Delete();
