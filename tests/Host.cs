@@ -87,11 +87,12 @@ namespace Heist.Tests
             return output.Split('\n').Select(line => Regex.Replace(line.TrimEnd('\r'), @"^\[t=\d+\] ", "")).Where(line => line.StartsWith(label)).ToArray();
         }
 
-        /// <summary>The game time at which the first line holding the text was printed.</summary>
-        public static int TimeOf(string output, string text)
+        /// <summary>The game times at which the lines holding the text were printed.</summary>
+        public static int[] Times(string output, string text)
         {
-            string line = output.Split('\n').First(l => l.Contains(text));
-            return int.Parse(Regex.Match(line, @"^\[t=(\d+)\]").Groups[1].Value);
+            return output.Split('\n').Where(l => l.Contains(text)).Select(l => int.Parse(Regex.Match(l, @"^\[t=(\d+)\]").Groups[1].Value)).ToArray();
         }
+
+        public static int TimeOf(string output, string text) => Times(output, text).First();
     }
 }

@@ -1038,34 +1038,34 @@ namespace Name {
                             modIndex = 20;
 
                         }
-                        // The pairings here are coke with containerProp3, weed with containerProp2
-                        // and gold with containerProp1. Changing the container order means
-                        // changing these pairings too.
+                        // The pairings here are coke with containerProp1, gold with containerProp2
+                        // and weed with containerProp3, the containers each stack lies by. Changing
+                        // the container order means changing these pairings too.
                         if (YatchRobbery.allgrabs.cokefinishint == 1)
                         {
                             // Deleting the blip is the guard that stops the same container being
                             // counted twice. The value is added only while the blip still exists,
                             // so each container adds to the take at most once, even though this
                             // state runs every tick.
-                            if (containerProp3.AttachedBlip != null)
+                            if (containerProp1.AttachedBlip != null)
                             {
-                                containerProp3.AttachedBlip.Delete();
+                                containerProp1.AttachedBlip.Delete();
                                 take = take + cokeTake;
                             }
                         }
                         if (YatchRobbery.allgrabs.weedfinishint == 1)
                         {
-                            if (containerProp2.AttachedBlip != null)
+                            if (containerProp3.AttachedBlip != null)
                             {
-                                containerProp2.AttachedBlip.Delete();
+                                containerProp3.AttachedBlip.Delete();
                                 take = take + weedTake;
                             }
                         }
                         if (YatchRobbery.allgrabs.goldfinishint == 1)
                         {
-                            if (containerProp1.AttachedBlip != null)
+                            if (containerProp2.AttachedBlip != null)
                             {
-                                containerProp1.AttachedBlip.Delete();
+                                containerProp2.AttachedBlip.Delete();
                                 take = take + goldTake;
                             }
                         }

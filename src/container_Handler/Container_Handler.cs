@@ -227,7 +227,7 @@ namespace container_Handler
                     avicci = Function.Call<int>((Hash)0x8C18E0F9080ADD73, (InputArgument)container.Position.X, (InputArgument)container.Position.Y, (InputArgument)container.Position.Z, 0f, 0f, (InputArgument)container.Rotation.Z, (InputArgument)2);
 
                     Function.Call((Hash)0xEEA929141F699854, (InputArgument)Game.Player.Character, (InputArgument)avicci2, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", (InputArgument)"action", (InputArgument)4f, (InputArgument)(-15f), (InputArgument)3341, (InputArgument)16, (InputArgument)1148846080, (InputArgument)0);
-                    Function.Call((Hash)0x40FDEDB72F8292B2, (InputArgument)Game.Player.Character);
+                    Function.Call((Hash)0x40FDEDB72F8293B2, (InputArgument)Game.Player.Character);
 
                     // The clip names ("action_bag", "action_lock", "action_angle_grinder",
                     // "action_container") must belong to the same dictionary as the player's
@@ -391,7 +391,7 @@ namespace container_Handler
                     avicci = Function.Call<int>((Hash)0x8C18E0F9080ADD73, (InputArgument)container.Position.X, (InputArgument)container.Position.Y, (InputArgument)container.Position.Z, 0f, 0f, (InputArgument)container.Rotation.Z, (InputArgument)2);
 
                     Function.Call((Hash)0xEEA929141F699854, (InputArgument)Game.Player.Character, (InputArgument)avicci2, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", (InputArgument)"action", (InputArgument)4f, (InputArgument)(-15f), (InputArgument)3341, (InputArgument)16, (InputArgument)1148846080, (InputArgument)0);
-                    Function.Call((Hash)0x40FDEDB72F8292B2, (InputArgument)Game.Player.Character);
+                    Function.Call((Hash)0x40FDEDB72F8293B2, (InputArgument)Game.Player.Character);
 
                     Function.Call((Hash)0xC77720A12FE14A86, (InputArgument)bagprop6, (InputArgument)avicci2, (InputArgument)"action_bag", (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, (InputArgument)(-1f), (InputArgument)0, (InputArgument)1148846080);
 
@@ -533,7 +533,7 @@ namespace container_Handler
                     avicci = Function.Call<int>((Hash)0x8C18E0F9080ADD73, (InputArgument)container.Position.X, (InputArgument)container.Position.Y, (InputArgument)container.Position.Z, 0f, 0f, (InputArgument)container.Rotation.Z, (InputArgument)2);
 
                     Function.Call((Hash)0xEEA929141F699854, (InputArgument)Game.Player.Character, (InputArgument)avicci2, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", (InputArgument)"action", (InputArgument)4f, (InputArgument)(-15f), (InputArgument)3341, (InputArgument)16, (InputArgument)1148846080, (InputArgument)0);
-                    Function.Call((Hash)0x40FDEDB72F8292B2, (InputArgument)Game.Player.Character);
+                    Function.Call((Hash)0x40FDEDB72F8293B2, (InputArgument)Game.Player.Character);
 
                     Function.Call((Hash)0xC77720A12FE14A86, (InputArgument)bagprop6, (InputArgument)avicci2, (InputArgument)"action_bag", (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, (InputArgument)(-1f), (InputArgument)0, (InputArgument)1148846080);
 
