@@ -2,7 +2,6 @@
 // the player, controls, models and game time, and the frame clock that the stand-in script host drives.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Text;
 using GTA.Math;
 using GTA.Native;
@@ -106,7 +105,6 @@ namespace GTA
         internal static readonly Dictionary<int, string> ModelNames = new Dictionary<int, string>();
         internal static readonly HashSet<Control> HeldControls = new HashSet<Control>();
         internal static readonly HashSet<Control> PressedThisFrame = new HashSet<Control>();
-        internal static TextWriter Out = Console.Out;
         static int shownMoney;
 
         static Game()
@@ -143,7 +141,7 @@ namespace GTA
 
         internal static void Print(string text)
         {
-            Out.WriteLine("[t=" + GameTime + "] " + text);
+            Console.WriteLine("[t=" + GameTime + "] " + text);
         }
 
         /// <summary>Lets game time pass: what is on screen is shown, then scenes run on.</summary>

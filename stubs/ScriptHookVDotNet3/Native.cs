@@ -72,8 +72,6 @@ namespace GTA.Native
 
         public static implicit operator InputArgument(int value) => new InputArgument(value);
 
-        public static implicit operator InputArgument(uint value) => new InputArgument(value);
-
         public static implicit operator InputArgument(float value) => new InputArgument(value);
 
         public static implicit operator InputArgument(double value) => new InputArgument((float)value);
@@ -188,7 +186,7 @@ namespace GTA.Native
 
         static object Draw(string item)
         {
-            Screen.Draw(Screen.Hud, item);
+            Screen.Hud.Add(item);
             return null;
         }
 

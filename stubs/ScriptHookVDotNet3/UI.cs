@@ -27,11 +27,6 @@ namespace GTA.UI
             Help.Add(helpText);
         }
 
-        internal static void Draw(List<string> layer, string item)
-        {
-            layer.Add(item);
-        }
-
         /// <summary>Prints the subtitle when it changes or runs out.</summary>
         internal static void ShowChanges()
         {

@@ -280,7 +280,7 @@ namespace GTA
 
         public static void DrawMarker(MarkerType type, Vector3 pos, Vector3 dir, Vector3 rot, Vector3 scale, Color color)
         {
-            Screen.Draw(Screen.Markers, type + " at " + pos);
+            Screen.Markers.Add(type + " at " + pos);
         }
 
         /// <summary>Prints the blips added, changed and removed since the last frame.</summary>
