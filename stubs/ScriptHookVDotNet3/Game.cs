@@ -79,7 +79,7 @@ namespace GTA
 
         public override int GetHashCode() => Hash;
 
-        public override string ToString() => Game.ModelNames.TryGetValue(Hash, out string name) ? name : "0x" + Hash.ToString("X8");
+        public override string ToString() => Game.HashNames.TryGetValue(Hash, out string name) ? name : "0x" + Hash.ToString("X8");
     }
 
     public sealed class Player
@@ -102,7 +102,8 @@ namespace GTA
         internal const int FrameTime = 33;
 
         internal static readonly HashSet<int> LoadedModels = new HashSet<int>();
-        internal static readonly Dictionary<int, string> ModelNames = new Dictionary<int, string>();
+        /// <summary>The name behind each hash that GenerateHash made: models and relationship groups.</summary>
+        internal static readonly Dictionary<int, string> HashNames = new Dictionary<int, string>();
         internal static readonly HashSet<Control> HeldControls = new HashSet<Control>();
         internal static readonly HashSet<Control> PressedThisFrame = new HashSet<Control>();
         static int shownMoney;
@@ -135,7 +136,7 @@ namespace GTA
             hash += hash << 3;
             hash ^= hash >> 11;
             hash += hash << 15;
-            ModelNames[(int)hash] = input;
+            HashNames[(int)hash] = input;
             return (int)hash;
         }
 

@@ -226,7 +226,7 @@ namespace GTA
             World.Relationships[Tuple.Create(Hash, targetGroup.Hash)] = relationship;
         }
 
-        public override string ToString() => World.GroupNames.TryGetValue(Hash, out string name) ? name : "0x" + Hash.ToString("X8");
+        public override string ToString() => Game.HashNames.TryGetValue(Hash, out string name) ? name : "0x" + Hash.ToString("X8");
     }
 
     public sealed class Camera
@@ -247,7 +247,6 @@ namespace GTA
         internal static int LastHandle;
         internal static readonly List<Entity> Entities = new List<Entity>();
         internal static readonly List<Blip> Blips = new List<Blip>();
-        internal static readonly Dictionary<int, string> GroupNames = new Dictionary<int, string>();
         internal static readonly Dictionary<Tuple<int, int>, Relationship> Relationships = new Dictionary<Tuple<int, int>, Relationship>();
         static Dictionary<int, string> shownBlips = new Dictionary<int, string>();
 
@@ -273,9 +272,7 @@ namespace GTA
 
         public static RelationshipGroup AddRelationshipGroup(string name)
         {
-            int hash = Game.GenerateHash(name);
-            GroupNames[hash] = name;
-            return new RelationshipGroup(hash);
+            return new RelationshipGroup(Game.GenerateHash(name));
         }
 
         public static void DrawMarker(MarkerType type, Vector3 pos, Vector3 dir, Vector3 rot, Vector3 scale, Color color)
