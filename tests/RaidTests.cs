@@ -10,7 +10,7 @@ namespace Heist.Tests
         /// <summary>The point 1.3 behind the first container, along its forward vector.</summary>
         const string LockPoint1 = "-90.871 6783.058 0.559";
 
-        static string[] Part(string output, string action, int index) => output.Split(new[] { "> " + action }, StringSplitOptions.None)[index].Split('\n');
+        static string Part(string output, string action, int index) => output.Split(new[] { "> " + action }, StringSplitOptions.None)[index];
 
         [Fact]
         public void BreakLock_CutsTheLockWithTheGrinderAndOpensTheContainer()
@@ -19,8 +19,8 @@ namespace Heist.Tests
 
             Assert.Contains("help: Press ~INPUT_CONTEXT~ to break lock", Host.Lines(output, "help: "));
             string[] player = Host.Lines(output, "player: ");
-            string[] during = Host.Lines(string.Join("\n", Part(output, "nearby 3", 1)), "nearby: ");
-            string[] after = Host.Lines(string.Join("\n", Part(output, "nearby 3", 2)), "nearby: ");
+            string[] during = Host.Lines(Part(output, "nearby 3", 1), "nearby: ");
+            string[] after = Host.Lines(Part(output, "nearby 3", 2), "nearby: ");
             // The walk, the duffel off, then the bag, grinder and collision props in the scene with the lock and the container.
             int pressed = Host.Times(output, "> press Context")[1];
             Assert.Equal(pressed + 2033, Host.Times(output, "> wait 1")[1]);
@@ -77,13 +77,13 @@ namespace Heist.Tests
                 "help: Click ~INPUT_ATTACK~ To Grab Faster, Stop Clicking ~INPUT_ATTACK~ To Grab Slower ",
                 "help: off",
             }, help.SkipWhile(h => !h.EndsWith("~g~cash")));
-            string[] enter = Host.Lines(string.Join("\n", Part(output, "nearby 1", 1)), "nearby: ");
+            string[] enter = Host.Lines(Part(output, "nearby 1", 1), "nearby: ");
             Assert.Contains(enter, p => p.StartsWith("nearby: prop h4_p_h4_m_bag_var22_arm_s") && p.Contains("anim enter_bag"));
             Assert.Contains(enter, p => p.StartsWith("nearby: prop hei_prop_heist_cash_pile") && p.Contains("hidden"));
-            string[] grab = Host.Lines(string.Join("\n", Part(output, "nearby 1", 2)), "nearby: ");
+            string[] grab = Host.Lines(Part(output, "nearby 1", 2), "nearby: ");
             Assert.Contains(grab, p => p.StartsWith("nearby: prop h4_p_h4_m_bag_var22_arm_s") && p.Contains("anim grab_bag"));
             Assert.Contains(grab, p => p.StartsWith("nearby: prop h4_prop_h4_cash_stack_01a") && p.Contains("anim grab_cash"));
-            Assert.Empty(Host.Lines(string.Join("\n", Part(output, "nearby 1", 3)), "nearby: prop"));
+            Assert.Empty(Host.Lines(Part(output, "nearby 1", 3), "nearby: prop"));
             Assert.Contains("clothes 9=1, tasks none", Host.Lines(output, "player: ").Single());
             Assert.Equal("subtitle: Steal all 2 Loots", Host.Lines(output, "subtitle: ").Last());
         }
