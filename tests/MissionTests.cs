@@ -97,7 +97,7 @@ namespace Heist.Tests
 
             Assert.Equal(new[] { "notification: ~r~You Died" }, Host.Lines(output, "notification: "));
             Assert.Equal("subtitle: off", Host.Lines(output, "subtitle: ").Last());
-            Assert.Equal(new[] { "hud: [timerbars/all_black_bg] TAKE $0" }, Host.Lines(output, "hud: "));
+            Assert.Equal(new[] { "hud: [timerbars/all_black_bg] TAKE $0", "hud: off" }, Host.Lines(output, "hud: "));
         }
 
         [Fact]

@@ -104,6 +104,7 @@ namespace Name {
                     // State -1 with modActive false stops the switch from running on later ticks.
                     modIndex = -1;
                     modActive = false;
+                    draw = false;
                     Notification.Show("~r~You Died");
                     // Clearing dc stops the "You Died" notification from showing again.
                     dc = false;
@@ -648,8 +649,8 @@ namespace Name {
 
                             Model mod = new Model(num);
                             mod.Request(10000);
-                            // A model that fails the validity or CD-image check is skipped. No
-                            // prop is added to prList for it.
+                            // A model that fails the validity or CD-image check is skipped. Its
+                            // place in prList is left empty, so prList keeps the table's indices.
                             if (mod.IsValid && mod.IsInCdImage)
                             {
                                 while (!mod.IsLoaded)
@@ -676,6 +677,10 @@ namespace Name {
                                 prList[o].IsPositionFrozen = true;
                                 prList[o].IsCollisionEnabled = true;
                             }
+                            else
+                            {
+                                prList.Add(null);
+                            }
                         }
 
                         //spawning
@@ -698,6 +703,7 @@ namespace Name {
                             while (hen == null)
                             {
                                 Script.Wait(50);
+                                hen = pList[i] = World.CreatePed("mp_m_freemode_01", PedPos[i], PedRot[i].Z);
                             }
 
                             // The guard is frozen while it is moved and rotated, then unfrozen so
