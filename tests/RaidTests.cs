@@ -102,11 +102,14 @@ namespace Heist.Tests
             Assert.Contains("clothes 9=0, tasks " + tasks, Host.Lines(output, "player: ").Single());
         }
 
-        [Fact]
-        public void Grab_ClickingSpeedsUpWithin05And12()
+        [Theory]
+        [InlineData("")]
+        // A second weed stack in reach: only the stack the grab began on drives it, so each click counts once.
+        [InlineData("prop h4_prop_h4_weed_stack_01a -69.176 6822.768 1.658\n")]
+        public void Grab_ClickingSpeedsUpWithin05And12(string secondStack)
         {
             string clicks = string.Concat(Enumerable.Repeat("press Attack\n", 7));
-            string output = Host.Play(Host.Start + "move " + Host.Weed + "\nwait 1\npress Context\nwait 2\nhold Attack\nwait 1\nrelease Attack\n"
+            string output = Host.Play(Host.Start + secondStack + "move " + Host.Weed + "\nwait 1\npress Context\nwait 2\nhold Attack\nwait 1\nrelease Attack\n"
                 + "press Attack\npress Attack\npress Attack\nstatus\n" + clicks + "wait 13\nstatus\nwait 100\nstatus\n");
 
             string[] player = Host.Lines(output, "player: ");

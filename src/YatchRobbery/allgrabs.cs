@@ -285,9 +285,9 @@ namespace YatchRobbery
             {
                 switch (indexint)
                 {
-                    // The step counter belongs to the loot kind, not to one prop. With two stacks
-                    // of the same kind in range, both are passed in one tick and both can drive
-                    // the same counter.
+                    // The step counter belongs to the loot kind, not to one prop. Once a grab has
+                    // left step 0, only the stack it began on is passed in; another stack of the
+                    // same kind in range waits until that grab is over.
                     case 0:
                         {   Prop[] array = World.GetNearbyProps(new Vector3(Game.Player.Character.Position.X, Game.Player.Character.Position.Y, Game.Player.Character.Position.Z), 1.5f, new Model[1] { new Model("h4_prop_h4_cash_stack_01a") });
                             // An empty result skips the kind entirely. Its grab method is then not
@@ -299,7 +299,7 @@ namespace YatchRobbery
                                 {
                                     // Confirms the model before the prop is kept as the current
                                     // target for this kind.
-                                    if (array[i].Model == new Model("h4_prop_h4_cash_stack_01a"))
+                                    if (array[i].Model == new Model("h4_prop_h4_cash_stack_01a") && (gtgrabint5 == 0 || array[i].Handle == cashprop.Handle))
                                     {
                                         cashprop = array[i];
 
@@ -318,7 +318,7 @@ namespace YatchRobbery
                         {
                             for (int i = 0; i < array.Length; i++)
                             {
-                                if (array[i].Model == new Model("h4_prop_h4_weed_stack_01a"))
+                                if (array[i].Model == new Model("h4_prop_h4_weed_stack_01a") && (weedint == 0 || array[i].Handle == weedprop.Handle))
                                 {
                                     weedprop = array[i];
                                     var type2 = "~g~weed";
@@ -332,7 +332,7 @@ namespace YatchRobbery
                         {
                             for (int i = 0; i < array.Length; i++)
                             {
-                                if (array[i].Model == new Model("h4_prop_h4_coke_stack_01a"))
+                                if (array[i].Model == new Model("h4_prop_h4_coke_stack_01a") && (cokeint == 0 || array[i].Handle == cokeprop.Handle))
                                 {
                                     cokeprop = array[i];
                                     var type3 = "~g~coke";
@@ -347,7 +347,7 @@ namespace YatchRobbery
                         {
                             for (int i = 0; i < array.Length; i++)
                             {
-                                if (array[i].Model == new Model("h4_prop_h4_gold_stack_01a"))
+                                if (array[i].Model == new Model("h4_prop_h4_gold_stack_01a") && (goldint == 0 || array[i].Handle == goldprop.Handle))
                                 {
                                     goldprop = array[i];
                                     var type4 = "~y~gold";
@@ -444,7 +444,7 @@ namespace YatchRobbery
             switch (gtgrabint5)
             {
                 case 0:
-                    World.DrawMarker(MarkerType.VerticalCylinder, new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z), new Vector3(0, 0, 0), new Vector3(0, 0, 0), new Vector3(0, 0, 0), Color.FromArgb(0, 0, 225));
+                    World.DrawMarker(MarkerType.VerticalCylinder, new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z), new Vector3(0, 0, 0), new Vector3(0, 0, 0), new Vector3(1, 1, 1), Color.FromArgb(0, 0, 225));
                     // The prompt range of 1.5 m matches the scan radius, so a stack that is found
                     // can always be prompted.
                     if (Game.Player.Character.Position.DistanceTo(new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z)) < 1.5f)
@@ -462,9 +462,11 @@ namespace YatchRobbery
                             var animpos = Function.Call<Vector3>(Hash.GET_ANIM_INITIAL_OFFSET_POSITION, "anim@scripted@heist@ig1_table_grab@cash@male@", "enter", gold.Position.X, gold.Position.Y, gold.Position.Z, gold.Rotation.X, gold.Rotation.Y, gold.Rotation.Z, 0.0f, 2);
                             var animrot = Function.Call<Vector3>(Hash.GET_ANIM_INITIAL_OFFSET_ROTATION, "anim@scripted@heist@ig1_table_grab@cash@male@", "enter", gold.Position.X, gold.Position.Y, gold.Position.Z, gold.Rotation.X, gold.Rotation.Y, gold.Rotation.Z, 0.0f, 2);
                             int sequence = 0;
-                            // Sequence task 0 with a 20000 ms timeout and a final heading from
-                            // animrot.Z. The sequence handle is passed by address when it is
-                            // cleared, which is why the method is unsafe.
+                            // The walk goes into an open sequence (ped 0), with a 20000 ms timeout
+                            // and a final heading from animrot.Z. The sequence handle is passed by
+                            // address when it is opened and cleared, which is why the method is
+                            // unsafe.
+                            Function.Call(Hash.OPEN_SEQUENCE_TASK, (void*)&sequence);
                             Function.Call(Hash.TASK_FOLLOW_NAV_MESH_TO_COORD, 0, animpos.X, animpos.Y, animpos.Z, 1f, 20000, 0.1f, 512, animrot.Z);
                             Function.Call(Hash.CLOSE_SEQUENCE_TASK, sequence);
                             Function.Call(Hash.TASK_PERFORM_SEQUENCE, Game.Player.Character, sequence);
@@ -528,7 +530,7 @@ namespace YatchRobbery
                     gtgrabint5 = 30;
                     break;
                 case 30:
-                    World.DrawMarker(MarkerType.VerticalCylinder, new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z), new Vector3(0, 0, 0), new Vector3(0, 0, 0), new Vector3(0, 0, 0), Color.FromArgb(0, 0, 225));
+                    World.DrawMarker(MarkerType.VerticalCylinder, new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z), new Vector3(0, 0, 0), new Vector3(0, 0, 0), new Vector3(1, 1, 1), Color.FromArgb(0, 0, 225));
                     // The grab needs the player within 1 m, tighter than the 1.5 m prompt range,
                     // so after the enter pose the player must stay at the table.
                     if (Game.Player.Character.Position.DistanceTo(new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z)) < 1f)
@@ -567,7 +569,7 @@ namespace YatchRobbery
                 // falls by 0.1 every 400 ms. For example, from 0.5, five quick clicks reach 1.0;
                 // seven reach the 1.2 cap.
                 case 31:
-                    World.DrawMarker(MarkerType.VerticalCylinder, new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z), new Vector3(0, 0, 0), new Vector3(0, 0, 0), new Vector3(0, 0, 0), Color.FromArgb(0, 0, 225));
+                    World.DrawMarker(MarkerType.VerticalCylinder, new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z), new Vector3(0, 0, 0), new Vector3(0, 0, 0), new Vector3(1, 1, 1), Color.FromArgb(0, 0, 225));
                     if (Game.Player.Character.Position.DistanceTo(new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z)) < 1f)
                     {
                         Screen.ShowHelpTextThisFrame(("Click ~INPUT_ATTACK~ To Grab Faster, Stop Clicking ~INPUT_ATTACK~ To Grab Slower "));
@@ -593,18 +595,19 @@ namespace YatchRobbery
                                 gametimer = Game.GameTime + 400;
                             }
                         }
-                        // Caps the stored rate at 1.2 after the increments above.
+                        // Caps the rate at 1.2 after the increments above.
                         if (cashspeed > 1.2f)
                         {
                             cashspeed = 1.2f;
+                            Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, alridex2, cashspeed);
                         }
-                        // Floors the stored rate at 0.5. The small float error from repeated ±0.1
-                        // steps is absorbed here.
+                        // Floors the rate at 0.5. The small float error from repeated ±0.1 steps
+                        // is absorbed here.
                         if (cashspeed <= 0.5f)
                         {
-                            Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, alridex2, cashspeed);
-                            Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, alridex2, cashspeed);
                             cashspeed = 0.5f;
+                            Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, alridex2, cashspeed);
+                            Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, alridex2, cashspeed);
                         }
                         // Near the end of the grab clip the machine moves to exit. This check sits
                         // inside the 1 m range test, so standing farther away holds the grab at
@@ -627,6 +630,7 @@ namespace YatchRobbery
                         // Ends the TimerBar award tracking, so no handfuls are paid during the
                         // exit.
                         TimerBar = false;
+                        LeSecondBool = false;
                         Function.Call(Hash.REQUEST_ANIM_DICT, ("anim@scripted@heist@ig1_table_grab@cash@male@"));
                         alridex2 = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, gold.Position.X, gold.Position.Y, gold.Position.Z, gold.Rotation.X, gold.Rotation.Y, gold.Rotation.Z, 2);
                         extra = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, gold.Position.X, gold.Position.Y, gold.Position.Z, gold.Rotation.X, gold.Rotation.Y, gold.Rotation.Z, 2);
@@ -672,7 +676,7 @@ namespace YatchRobbery
             switch (weedint)
             {
                 case 0:
-                    World.DrawMarker(MarkerType.VerticalCylinder, new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z), new Vector3(0, 0, 0), new Vector3(0, 0, 0), new Vector3(0, 0, 0), Color.FromArgb(0, 0, 225));
+                    World.DrawMarker(MarkerType.VerticalCylinder, new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z), new Vector3(0, 0, 0), new Vector3(0, 0, 0), new Vector3(1, 1, 1), Color.FromArgb(0, 0, 225));
                     if (Game.Player.Character.Position.DistanceTo(new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z)) < 1.5f)
                     {
                         Function.Call(Hash.REQUEST_ANIM_DICT, "anim@scripted@heist@ig1_table_grab@cash@male@");
@@ -682,6 +686,7 @@ namespace YatchRobbery
                             var animpos2 = Function.Call<Vector3>(Hash.GET_ANIM_INITIAL_OFFSET_POSITION, "anim@scripted@heist@ig1_table_grab@cash@male@", "enter", gold.Position.X, gold.Position.Y, gold.Position.Z, gold.Rotation.X, gold.Rotation.Y, gold.Rotation.Z, 0.0f, 2);
                             var animrot2 = Function.Call<Vector3>(Hash.GET_ANIM_INITIAL_OFFSET_ROTATION, "anim@scripted@heist@ig1_table_grab@cash@male@", "enter", gold.Position.X, gold.Position.Y, gold.Position.Z, gold.Rotation.X, gold.Rotation.Y, gold.Rotation.Z, 0.0f, 2);
                             int sequence = 0;
+                            Function.Call(Hash.OPEN_SEQUENCE_TASK, (void*)&sequence);
                             Function.Call(Hash.TASK_FOLLOW_NAV_MESH_TO_COORD, 0, animpos2.X, animpos2.Y, animpos2.Z, 1f, 20000, 0.1f, 512, animrot2.Z);
                             Function.Call(Hash.CLOSE_SEQUENCE_TASK, sequence);
                             Function.Call(Hash.TASK_PERFORM_SEQUENCE, Game.Player.Character, sequence);
@@ -763,7 +768,7 @@ namespace YatchRobbery
                     weedint = 30;
                     break;
                 case 30:
-                    World.DrawMarker(MarkerType.VerticalCylinder, new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z), new Vector3(0, 0, 0), new Vector3(0, 0, 0), new Vector3(0, 0, 0), Color.FromArgb(0, 0, 225));
+                    World.DrawMarker(MarkerType.VerticalCylinder, new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z), new Vector3(0, 0, 0), new Vector3(0, 0, 0), new Vector3(1, 1, 1), Color.FromArgb(0, 0, 225));
                     if (Game.Player.Character.Position.DistanceTo(new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z)) < 1f)
                     {
                         Screen.ShowHelpTextThisFrame(("Press ~INPUT_ATTACK~ to Take Start Grabbing The ~g~") + type2);
@@ -789,7 +794,7 @@ namespace YatchRobbery
                     }
                     break;
                 case 31:
-                    World.DrawMarker(MarkerType.VerticalCylinder, new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z), new Vector3(0, 0, 0), new Vector3(0, 0, 0), new Vector3(0, 0, 0), Color.FromArgb(0, 0, 225));
+                    World.DrawMarker(MarkerType.VerticalCylinder, new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z), new Vector3(0, 0, 0), new Vector3(0, 0, 0), new Vector3(1, 1, 1), Color.FromArgb(0, 0, 225));
                     if (Game.Player.Character.Position.DistanceTo(new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z)) < 1f)
                     {
                         Screen.ShowHelpTextThisFrame(("Click ~INPUT_ATTACK~ To Grab Faster, Stop Clicking ~INPUT_ATTACK~ To Grab Slower "));
@@ -816,12 +821,13 @@ namespace YatchRobbery
                         if (cashspeed > 1.2f)
                         {
                             cashspeed = 1.2f;
+                            Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, alridex2, cashspeed);
                         }
                         if (cashspeed <= 0.5f)
                         {
-                            Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, alridex2, cashspeed);
-                            Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, alridex2, cashspeed);
                             cashspeed = 0.5f;
+                            Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, alridex2, cashspeed);
+                            Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, alridex2, cashspeed);
                         }
                         // The exit starts only while the player stays within 1 m.
                         if (Function.Call<float>(Hash.GET_SYNCHRONIZED_SCENE_PHASE, alridex2) > 0.99f)
@@ -836,6 +842,7 @@ namespace YatchRobbery
                         Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, alridex2, 0.0f);
                         gold.IsVisible = false;
                         TimerBar = false;
+                        LeSecondBool = false;
                         Function.Call(Hash.REQUEST_ANIM_DICT, ("anim@scripted@heist@ig1_table_grab@cash@male@"));
                         alridex2 = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, gold.Position.X, gold.Position.Y, gold.Position.Z, gold.Rotation.X, gold.Rotation.Y, gold.Rotation.Z, 2);
                         extra = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, gold.Position.X, gold.Position.Y, gold.Position.Z, gold.Rotation.X, gold.Rotation.Y, gold.Rotation.Z, 2);
@@ -873,7 +880,7 @@ namespace YatchRobbery
             switch (cokeint)
             {
                 case 0:
-                    World.DrawMarker(MarkerType.VerticalCylinder, new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z), new Vector3(0, 0, 0), new Vector3(0, 0, 0), new Vector3(0, 0, 0), Color.FromArgb(0, 0, 225));
+                    World.DrawMarker(MarkerType.VerticalCylinder, new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z), new Vector3(0, 0, 0), new Vector3(0, 0, 0), new Vector3(1, 1, 1), Color.FromArgb(0, 0, 225));
                     if (Game.Player.Character.Position.DistanceTo(new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z)) < 1.5f)
                     {
                         Function.Call(Hash.REQUEST_ANIM_DICT, "anim@scripted@heist@ig1_table_grab@cash@male@");
@@ -925,7 +932,7 @@ namespace YatchRobbery
                     cokeint = 30;
                     break;
                 case 30:
-                    World.DrawMarker(MarkerType.VerticalCylinder, new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z), new Vector3(0, 0, 0), new Vector3(0, 0, 0), new Vector3(0, 0, 0), Color.FromArgb(0, 0, 225));
+                    World.DrawMarker(MarkerType.VerticalCylinder, new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z), new Vector3(0, 0, 0), new Vector3(0, 0, 0), new Vector3(1, 1, 1), Color.FromArgb(0, 0, 225));
                     if (Game.Player.Character.Position.DistanceTo(new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z)) < 1f)
                     {
                         Screen.ShowHelpTextThisFrame(("Press ~INPUT_ATTACK~ to Take Start Grabbing The ~g~") + type3);
@@ -951,7 +958,7 @@ namespace YatchRobbery
                     }
                     break;
                 case 31:
-                    World.DrawMarker(MarkerType.VerticalCylinder, new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z), new Vector3(0, 0, 0), new Vector3(0, 0, 0), new Vector3(0, 0, 0), Color.FromArgb(0, 0, 225));
+                    World.DrawMarker(MarkerType.VerticalCylinder, new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z), new Vector3(0, 0, 0), new Vector3(0, 0, 0), new Vector3(1, 1, 1), Color.FromArgb(0, 0, 225));
                     if (Game.Player.Character.Position.DistanceTo(new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z)) < 1f)
                     {
                         Screen.ShowHelpTextThisFrame(("Click ~INPUT_ATTACK~ To Grab Faster, Stop Clicking ~INPUT_ATTACK~ To Grab Slower "));
@@ -977,12 +984,13 @@ namespace YatchRobbery
                         if (cashspeed > 1.2f)
                         {
                             cashspeed = 1.2f;
+                            Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, alridex2, cashspeed);
                         }
                         if (cashspeed <= 0.5f)
                         {
-                            Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, alridex2, cashspeed);
-                            Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, alridex2, cashspeed);
                             cashspeed = 0.5f;
+                            Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, alridex2, cashspeed);
+                            Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, alridex2, cashspeed);
                         }
                         if (Function.Call<float>(Hash.GET_SYNCHRONIZED_SCENE_PHASE, alridex2) > 0.99f)
                         {
@@ -996,6 +1004,7 @@ namespace YatchRobbery
                         Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, alridex2, 0.0f);
                         gold.IsVisible = false;
                         TimerBar = false;
+                        LeSecondBool = false;
                         Function.Call(Hash.REQUEST_ANIM_DICT, ("anim@scripted@heist@ig1_table_grab@cash@male@"));
                         alridex2 = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, gold.Position.X, gold.Position.Y, gold.Position.Z, gold.Rotation.X, gold.Rotation.Y, gold.Rotation.Z, 2);
                         extra = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, gold.Position.X, gold.Position.Y, gold.Position.Z, gold.Rotation.X, gold.Rotation.Y, gold.Rotation.Z, 2);
@@ -1034,7 +1043,7 @@ namespace YatchRobbery
             switch (goldint)
             {
                 case 0:
-                    World.DrawMarker(MarkerType.VerticalCylinder, new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z), new Vector3(0, 0, 0), new Vector3(0, 0, 0), new Vector3(0, 0, 0), Color.FromArgb(0, 0, 225));
+                    World.DrawMarker(MarkerType.VerticalCylinder, new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z), new Vector3(0, 0, 0), new Vector3(0, 0, 0), new Vector3(1, 1, 1), Color.FromArgb(0, 0, 225));
                     if (Game.Player.Character.Position.DistanceTo(new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z)) < 1.5f)
                     {
                         // Gold uses its own dictionary; every request and clip in this method must
@@ -1089,7 +1098,7 @@ namespace YatchRobbery
                     goldint = 30;
                     break;
                 case 30:
-                    World.DrawMarker(MarkerType.VerticalCylinder, new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z), new Vector3(0, 0, 0), new Vector3(0, 0, 0), new Vector3(0, 0, 0), Color.FromArgb(0, 0, 225));
+                    World.DrawMarker(MarkerType.VerticalCylinder, new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z), new Vector3(0, 0, 0), new Vector3(0, 0, 0), new Vector3(1, 1, 1), Color.FromArgb(0, 0, 225));
                     if (Game.Player.Character.Position.DistanceTo(new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z)) < 1f)
                     {
                         Screen.ShowHelpTextThisFrame(("Press ~INPUT_ATTACK~ to Take Start Grabbing The ~g~") + type4);
@@ -1118,7 +1127,7 @@ namespace YatchRobbery
                     }
                     break;
                 case 31:
-                    World.DrawMarker(MarkerType.VerticalCylinder, new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z), new Vector3(0, 0, 0), new Vector3(0, 0, 0), new Vector3(0, 0, 0), Color.FromArgb(0, 0, 225));
+                    World.DrawMarker(MarkerType.VerticalCylinder, new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z), new Vector3(0, 0, 0), new Vector3(0, 0, 0), new Vector3(1, 1, 1), Color.FromArgb(0, 0, 225));
                     if (Game.Player.Character.Position.DistanceTo(new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z)) < 1f)
                     {
                         Screen.ShowHelpTextThisFrame(("Click ~INPUT_ATTACK~ To Grab Faster, Stop Clicking ~INPUT_ATTACK~ To Grab Slower "));
@@ -1145,12 +1154,13 @@ namespace YatchRobbery
                         if (cashspeed > 1.2f)
                         {
                             cashspeed = 1.2f;
+                            Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, alridex2, cashspeed);
                         }
                         if (cashspeed <= 0.5f)
                         {
-                            Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, alridex2, cashspeed);
-                            Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, alridex2, cashspeed);
                             cashspeed = 0.5f;
+                            Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, alridex2, cashspeed);
+                            Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, alridex2, cashspeed);
                         }
                         if (Function.Call<float>(Hash.GET_SYNCHRONIZED_SCENE_PHASE, alridex2) > 0.99f)
                         {
@@ -1165,6 +1175,7 @@ namespace YatchRobbery
                         gold.IsVisible = false;
                         // Stops TimerBar2 tracking before the exit plays.
                         TimerBar2 = false;
+                        LeSecondBool2 = false;
                         Function.Call(Hash.REQUEST_ANIM_DICT, ("anim@scripted@heist@ig1_table_grab@gold@male@"));
                         alridex2 = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, gold.Position.X, gold.Position.Y, gold.Position.Z, gold.Rotation.X, gold.Rotation.Y, gold.Rotation.Z, 2);
                         extra = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, gold.Position.X, gold.Position.Y, gold.Position.Z, gold.Rotation.X, gold.Rotation.Y, gold.Rotation.Z, 2);
