@@ -139,7 +139,13 @@ namespace container_Handler
                             Function.Call((Hash)0x2F844A8B08D76685, (InputArgument)"DLC_TUNER/DLC_Tuner_Generic", false);
                             // The position and rotation come from the same clip ("action") and the
                             // same container pose used in case 10. Keep the arguments in step, or
-                            // the character walks to a spot the animation does not start from.
+                            // the character walks to a spot the animation does not start from. The
+                            // dictionary is loaded first: an unloaded one gives a zero offset.
+                            Function.Call((Hash)0xD3BD40951412FEF6, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@");
+                            while (!Function.Call<bool>((Hash)0xD031A9162D01088C, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@"))
+                            {
+                                Wait(0);
+                            }
                             Vector3 intialvector = Function.Call<Vector3>(Hash.GET_ANIM_INITIAL_OFFSET_POSITION, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", (InputArgument)"action", (InputArgument)container.Position.X, (InputArgument)container.Position.Y, (InputArgument)container.Position.Z, 0f, 0f, (InputArgument)container.Rotation.Z, 0f, (InputArgument)2);
                             Vector3 intialrotation = Function.Call<Vector3>(Hash.GET_ANIM_INITIAL_OFFSET_ROTATION, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", (InputArgument)"action", (InputArgument)container.Position.X, (InputArgument)container.Position.Y, (InputArgument)container.Position.Z, 0f, 0f, (InputArgument)container.Rotation.Z, 0f, (InputArgument)2);
                             int intialscene = 0;
@@ -323,6 +329,11 @@ namespace container_Handler
                             Function.Call((Hash)0x77ED170667F50170, (InputArgument)"DLC_TUNER/DLC_Tuner_Generic");
                             Function.Call((Hash)0x2F844A8B08D76685, (InputArgument)"DLC_CM2022/CM2022_GENERIC_01", false);
                             Function.Call((Hash)0x2F844A8B08D76685, (InputArgument)"DLC_TUNER/DLC_Tuner_Generic", false);
+                            Function.Call((Hash)0xD3BD40951412FEF6, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@");
+                            while (!Function.Call<bool>((Hash)0xD031A9162D01088C, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@"))
+                            {
+                                Wait(0);
+                            }
                             Vector3 intialvector = Function.Call<Vector3>(Hash.GET_ANIM_INITIAL_OFFSET_POSITION, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", (InputArgument)"action", (InputArgument)container.Position.X, (InputArgument)container.Position.Y, (InputArgument)container.Position.Z, 0f, 0f, (InputArgument)container.Rotation.Z, 0f, (InputArgument)2);
                             Vector3 intialrotation = Function.Call<Vector3>(Hash.GET_ANIM_INITIAL_OFFSET_ROTATION, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", (InputArgument)"action", (InputArgument)container.Position.X, (InputArgument)container.Position.Y, (InputArgument)container.Position.Z, 0f, 0f, (InputArgument)container.Rotation.Z, 0f, (InputArgument)2);
                             int intialscene = 0;
@@ -465,6 +476,11 @@ namespace container_Handler
                             Function.Call((Hash)0x77ED170667F50170, (InputArgument)"DLC_TUNER/DLC_Tuner_Generic");
                             Function.Call((Hash)0x2F844A8B08D76685, (InputArgument)"DLC_CM2022/CM2022_GENERIC_01", false);
                             Function.Call((Hash)0x2F844A8B08D76685, (InputArgument)"DLC_TUNER/DLC_Tuner_Generic", false);
+                            Function.Call((Hash)0xD3BD40951412FEF6, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@");
+                            while (!Function.Call<bool>((Hash)0xD031A9162D01088C, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@"))
+                            {
+                                Wait(0);
+                            }
                             Vector3 intialvector = Function.Call<Vector3>(Hash.GET_ANIM_INITIAL_OFFSET_POSITION, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", (InputArgument)"action", (InputArgument)container.Position.X, (InputArgument)container.Position.Y, (InputArgument)container.Position.Z, 0f, 0f, (InputArgument)container.Rotation.Z, 0f, (InputArgument)2);
                             Vector3 intialrotation = Function.Call<Vector3>(Hash.GET_ANIM_INITIAL_OFFSET_ROTATION, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", (InputArgument)"action", (InputArgument)container.Position.X, (InputArgument)container.Position.Y, (InputArgument)container.Position.Z, 0f, 0f, (InputArgument)container.Rotation.Z, 0f, (InputArgument)2);
                             int intialscene = 0;
