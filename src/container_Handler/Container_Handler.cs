@@ -17,8 +17,8 @@ namespace container_Handler
         
         private int particleeffectint;
         private int particletimer;
-        private int avicci2;
-        private int avicci;
+        private int playerScene;
+        private int containerScene;
 
         private Prop contcoll3;
         private Prop anglegrindercontanim;
@@ -60,26 +60,26 @@ namespace container_Handler
         /// </summary>
         public void DelDuffel()
         {
-            if (Game.Player.Character.Model == -1692214353)
+            if (Game.Player.Character.Model == PedHash.Franklin)
             {
-                Function.Call((Hash)0x262B14F48D29DE80, (InputArgument)Game.Player.Character, 9, 0, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 9, 0, 0, 2);
             }
-            if (Game.Player.Character.Model == 225514697)
+            if (Game.Player.Character.Model == PedHash.Michael)
             {
-                Function.Call((Hash)0x262B14F48D29DE80, (InputArgument)Game.Player.Character, 9, 0, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 9, 0, 0, 2);
             }
-            if (Game.Player.Character.Model == -1686040670)
+            if (Game.Player.Character.Model == PedHash.Trevor)
             {
-                Function.Call((Hash)0x262B14F48D29DE80, (InputArgument)Game.Player.Character, 9, 0, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 9, 0, 0, 2);
             }
 
-            if (Game.Player.Character.Model == 1885233650)
+            if (Game.Player.Character.Model == PedHash.FreemodeMale01)
             {
-                Function.Call((Hash)0x262B14F48D29DE80, (InputArgument)Game.Player.Character, 5, 0, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 5, 0, 0, 2);
             }
-            if (Game.Player.Character.Model == -1667301416)
+            if (Game.Player.Character.Model == PedHash.FreemodeFemale01)
             {
-                Function.Call((Hash)0x262B14F48D29DE80, (InputArgument)Game.Player.Character, 5, 0, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 5, 0, 0, 2);
             }
         }
 
@@ -89,26 +89,26 @@ namespace container_Handler
         /// </summary>
         private void AddDuffel()
         {
-            if (Game.Player.Character.Model == -1692214353)
+            if (Game.Player.Character.Model == PedHash.Franklin)
             {
-                Function.Call((Hash)0x262B14F48D29DE80, (InputArgument)Game.Player.Character, 9, 1, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 9, 1, 0, 2);
             }
-            if (Game.Player.Character.Model == 225514697)
+            if (Game.Player.Character.Model == PedHash.Michael)
             {
-                Function.Call((Hash)0x262B14F48D29DE80, (InputArgument)Game.Player.Character, 9, 1, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 9, 1, 0, 2);
             }
-            if (Game.Player.Character.Model == -1686040670)
+            if (Game.Player.Character.Model == PedHash.Trevor)
             {
-                Function.Call((Hash)0x262B14F48D29DE80, (InputArgument)Game.Player.Character, 9, 1, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 9, 1, 0, 2);
             }
 
-            if (Game.Player.Character.Model == 1885233650)
+            if (Game.Player.Character.Model == PedHash.FreemodeMale01)
             {
-                Function.Call((Hash)0x262B14F48D29DE80, (InputArgument)Game.Player.Character, 5, 45, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 5, 45, 0, 2);
             }
-            if (Game.Player.Character.Model == -1667301416)
+            if (Game.Player.Character.Model == PedHash.FreemodeFemale01)
             {
-                Function.Call((Hash)0x262B14F48D29DE80, (InputArgument)Game.Player.Character, 5, 45, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 5, 45, 0, 2);
             }
         }
 
@@ -133,29 +133,29 @@ namespace container_Handler
                         if (Game.IsControlJustPressed(GTA.Control.Context))
                         {
 
-                            Function.Call((Hash)0x77ED170667F50170, (InputArgument)"DLC_CM2022/CM2022_GENERIC_01");
-                            Function.Call((Hash)0x77ED170667F50170, (InputArgument)"DLC_TUNER/DLC_Tuner_Generic");
-                            Function.Call((Hash)0x2F844A8B08D76685, (InputArgument)"DLC_CM2022/CM2022_GENERIC_01", false);
-                            Function.Call((Hash)0x2F844A8B08D76685, (InputArgument)"DLC_TUNER/DLC_Tuner_Generic", false);
+                            Function.Call(Hash.RELEASE_NAMED_SCRIPT_AUDIO_BANK, "DLC_CM2022/CM2022_GENERIC_01");
+                            Function.Call(Hash.RELEASE_NAMED_SCRIPT_AUDIO_BANK, "DLC_TUNER/DLC_Tuner_Generic");
+                            Function.Call(Hash.REQUEST_SCRIPT_AUDIO_BANK, "DLC_CM2022/CM2022_GENERIC_01", false);
+                            Function.Call(Hash.REQUEST_SCRIPT_AUDIO_BANK, "DLC_TUNER/DLC_Tuner_Generic", false);
                             // The position and rotation come from the same clip ("action") and the
                             // same container pose used in case 10. Keep the arguments in step, or
                             // the character walks to a spot the animation does not start from. The
                             // dictionary is loaded first: an unloaded one gives a zero offset.
-                            Function.Call((Hash)0xD3BD40951412FEF6, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@");
-                            while (!Function.Call<bool>((Hash)0xD031A9162D01088C, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@"))
+                            Function.Call(Hash.REQUEST_ANIM_DICT, "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@");
+                            while (!Function.Call<bool>(Hash.HAS_ANIM_DICT_LOADED, "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@"))
                             {
                                 Wait(0);
                             }
-                            Vector3 intialvector = Function.Call<Vector3>(Hash.GET_ANIM_INITIAL_OFFSET_POSITION, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", (InputArgument)"action", (InputArgument)container.Position.X, (InputArgument)container.Position.Y, (InputArgument)container.Position.Z, 0f, 0f, (InputArgument)container.Rotation.Z, 0f, (InputArgument)2);
-                            Vector3 intialrotation = Function.Call<Vector3>(Hash.GET_ANIM_INITIAL_OFFSET_ROTATION, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", (InputArgument)"action", (InputArgument)container.Position.X, (InputArgument)container.Position.Y, (InputArgument)container.Position.Z, 0f, 0f, (InputArgument)container.Rotation.Z, 0f, (InputArgument)2);
-                            int intialscene = 0;
+                            Vector3 animpos = Function.Call<Vector3>(Hash.GET_ANIM_INITIAL_OFFSET_POSITION, "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", "action", container.Position.X, container.Position.Y, container.Position.Z, 0f, 0f, container.Rotation.Z, 0f, 2);
+                            Vector3 animrot = Function.Call<Vector3>(Hash.GET_ANIM_INITIAL_OFFSET_ROTATION, "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", "action", container.Position.X, container.Position.Y, container.Position.Z, 0f, 0f, container.Rotation.Z, 0f, 2);
+                            int sequence = 0;
                             // The sequence id is passed by address because the native writes into
                             // the local. That is why this method is marked unsafe.
-                            Function.Call((Hash)0xE8854A4326B9E12B, (InputArgument)(void*)&intialscene);
-                            Function.Call((Hash)0x15D3A79D4E44B913, 0, (InputArgument)intialvector.X, (InputArgument)intialvector.Y, (InputArgument)intialvector.Z, 1f, 20000, 0.1f, 512, (InputArgument)intialrotation.Z);
-                            Function.Call((Hash)0x39E72BC99E6360CB, (InputArgument)intialscene);
-                            Function.Call((Hash)0x5ABA3986D90D8A3B, (InputArgument)Game.Player.Character, (InputArgument)intialscene);
-                            Function.Call((Hash)0x3841422E9C488D8C, (InputArgument)(void*)&intialscene);
+                            Function.Call(Hash.OPEN_SEQUENCE_TASK, (void*)&sequence);
+                            Function.Call(Hash.TASK_FOLLOW_NAV_MESH_TO_COORD, 0, animpos.X, animpos.Y, animpos.Z, 1f, 20000, 0.1f, 512, animrot.Z);
+                            Function.Call(Hash.CLOSE_SEQUENCE_TASK, sequence);
+                            Function.Call(Hash.TASK_PERFORM_SEQUENCE, Game.Player.Character, sequence);
+                            Function.Call(Hash.CLEAR_SEQUENCE_TASK, (void*)&sequence);
                             // Blocks this script for 2 s while the character walks to the start
                             // point. Nothing checks that the walk finished.
                             Wait(2000);
@@ -164,12 +164,12 @@ namespace container_Handler
                             // never shows two bags. AddDuffel in case 30 undoes this.
                             DelDuffel();
 
-                            Function.Call((Hash)0xD3BD40951412FEF6, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@");
+                            Function.Call(Hash.REQUEST_ANIM_DICT, "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@");
 
-                            Function.Call((Hash)0x77ED170667F50170, (InputArgument)"DLC_CM2022/CM2022_GENERIC_01");
-                            Function.Call((Hash)0x77ED170667F50170, (InputArgument)"DLC_TUNER/DLC_Tuner_Generic");
-                            Function.Call((Hash)0x2F844A8B08D76685, (InputArgument)"DLC_CM2022/CM2022_GENERIC_01", false);
-                            Function.Call((Hash)0x2F844A8B08D76685, (InputArgument)"DLC_TUNER/DLC_Tuner_Generic", false);
+                            Function.Call(Hash.RELEASE_NAMED_SCRIPT_AUDIO_BANK, "DLC_CM2022/CM2022_GENERIC_01");
+                            Function.Call(Hash.RELEASE_NAMED_SCRIPT_AUDIO_BANK, "DLC_TUNER/DLC_Tuner_Generic");
+                            Function.Call(Hash.REQUEST_SCRIPT_AUDIO_BANK, "DLC_CM2022/CM2022_GENERIC_01", false);
+                            Function.Call(Hash.REQUEST_SCRIPT_AUDIO_BANK, "DLC_TUNER/DLC_Tuner_Generic", false);
 
                             Model model1 = new Model("hei_p_m_bag_var22_arm_s");
                             model1.Request(10000);
@@ -215,43 +215,44 @@ namespace container_Handler
                 // Runs in a single call. It blocks on Wait(0) until the animation dictionary
                 // reports loaded, then moves straight to 20.
                 case 10:
-                    Function.Call((Hash)0xD3BD40951412FEF6, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@");
-                    while (!Function.Call<bool>((Hash)0xD031A9162D01088C, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@"))
+                    Function.Call(Hash.REQUEST_ANIM_DICT, "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@");
+                    while (!Function.Call<bool>(Hash.HAS_ANIM_DICT_LOADED, "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@"))
                     {
                         Wait(0);
                     }
-                    Function.Call((Hash)0x77ED170667F50170, (InputArgument)"DLC_CM2022/CM2022_GENERIC_01");
-                    Function.Call((Hash)0x77ED170667F50170, (InputArgument)"DLC_TUNER/DLC_Tuner_Generic");
-                    Function.Call((Hash)0x2F844A8B08D76685, (InputArgument)"DLC_CM2022/CM2022_GENERIC_01", false);
-                    Function.Call((Hash)0x2F844A8B08D76685, (InputArgument)"DLC_TUNER/DLC_Tuner_Generic", false);
+                    Function.Call(Hash.RELEASE_NAMED_SCRIPT_AUDIO_BANK, "DLC_CM2022/CM2022_GENERIC_01");
+                    Function.Call(Hash.RELEASE_NAMED_SCRIPT_AUDIO_BANK, "DLC_TUNER/DLC_Tuner_Generic");
+                    Function.Call(Hash.REQUEST_SCRIPT_AUDIO_BANK, "DLC_CM2022/CM2022_GENERIC_01", false);
+                    Function.Call(Hash.REQUEST_SCRIPT_AUDIO_BANK, "DLC_TUNER/DLC_Tuner_Generic", false);
 
-                    Function.Call((Hash)0xD3BD40951412FEF6, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@");
+                    Function.Call(Hash.REQUEST_ANIM_DICT, "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@");
                     // Two scenes are built at the same container pose. The player, bag and grinder
-                    // use avicci2, while the lock, collision prop and container use avicci. Case
-                    // 30 waits on avicci2's progress but adjusts avicci when it ends.
-                    avicci2 = Function.Call<int>((Hash)0x8C18E0F9080ADD73, (InputArgument)container.Position.X, (InputArgument)container.Position.Y, (InputArgument)container.Position.Z, 0f, 0f, (InputArgument)container.Rotation.Z, (InputArgument)2);
-                    avicci = Function.Call<int>((Hash)0x8C18E0F9080ADD73, (InputArgument)container.Position.X, (InputArgument)container.Position.Y, (InputArgument)container.Position.Z, 0f, 0f, (InputArgument)container.Rotation.Z, (InputArgument)2);
+                    // use playerScene, while the lock, collision prop and container use
+                    // containerScene. Case 30 waits on playerScene's progress but adjusts
+                    // containerScene when it ends.
+                    playerScene = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, container.Position.X, container.Position.Y, container.Position.Z, 0f, 0f, container.Rotation.Z, 2);
+                    containerScene = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, container.Position.X, container.Position.Y, container.Position.Z, 0f, 0f, container.Rotation.Z, 2);
 
-                    Function.Call((Hash)0xEEA929141F699854, (InputArgument)Game.Player.Character, (InputArgument)avicci2, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", (InputArgument)"action", (InputArgument)4f, (InputArgument)(-15f), (InputArgument)3341, (InputArgument)16, (InputArgument)1148846080, (InputArgument)0);
-                    Function.Call((Hash)0x40FDEDB72F8293B2, (InputArgument)Game.Player.Character);
+                    Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, playerScene, "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", "action", 4f, -15f, 3341, 16, 1148846080, 0);
+                    Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
 
                     // The clip names ("action_bag", "action_lock", "action_angle_grinder",
                     // "action_container") must belong to the same dictionary as the player's
                     // "action" clip, or the props fall out of sync with the character.
-                    Function.Call((Hash)0xC77720A12FE14A86, (InputArgument)bagprop6, (InputArgument)avicci2, (InputArgument)"action_bag", (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, (InputArgument)(-1f), (InputArgument)0, (InputArgument)1148846080);
+                    Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, bagprop6, playerScene, "action_bag", "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, -1f, 0, 1148846080);
 
-                    Function.Call((Hash)0xC77720A12FE14A86, (InputArgument)contlock, (InputArgument)avicci, (InputArgument)"action_lock", (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, (InputArgument)(-1f), (InputArgument)0, (InputArgument)1148846080);
-                    Function.Call((Hash)0xC77720A12FE14A86, (InputArgument)anglegrindercontanim, (InputArgument)avicci2, (InputArgument)"action_angle_grinder", (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, (InputArgument)(-1f), (InputArgument)0, (InputArgument)1148846080);
+                    Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, contlock, containerScene, "action_lock", "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, -1f, 0, 1148846080);
+                    Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, anglegrindercontanim, playerScene, "action_angle_grinder", "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, -1f, 0, 1148846080);
 
-                    Function.Call((Hash)0xC77720A12FE14A86, (InputArgument)contcoll3, (InputArgument)avicci, (InputArgument)"action_container", (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, (InputArgument)(-1f), (InputArgument)0, (InputArgument)1148846080);
-                    Function.Call((Hash)0xC77720A12FE14A86, (InputArgument)container, (InputArgument)avicci, (InputArgument)"action_container", (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, (InputArgument)(-1f), (InputArgument)0, (InputArgument)1148846080);
+                    Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, contcoll3, containerScene, "action_container", "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, -1f, 0, 1148846080);
+                    Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, container, containerScene, "action_container", "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, -1f, 0, 1148846080);
 
 
                     // Sparks start 4 s after the scene starts and last about 1 s. For example,
                     // GameTime 10000 gives particletimer 14000. The sparks start on the first step
                     // after 14000 and are stopped on the first step after 15000.
                     particletimer = Game.GameTime + 4000;
-                    Function.Call((Hash)0xB80D8756B4668AB6, (InputArgument)"scr_tn_tr"); //Load FX Library                    
+                    Function.Call(Hash.REQUEST_NAMED_PTFX_ASSET, "scr_tn_tr"); //Load FX Library                    
                     containerswitch3 = 20;
                     break;
                 case 20:
@@ -259,11 +260,11 @@ namespace container_Handler
                     // waits.
                     if (Game.GameTime > particletimer)
                     {
-                        Function.Call((Hash)0xB80D8756B4668AB6, (InputArgument)"scr_tn_tr"); //Load FX Library
-                        Function.Call((Hash)0x6C38AF3693A69A91, (InputArgument)"scr_tn_tr");
+                        Function.Call(Hash.REQUEST_NAMED_PTFX_ASSET, "scr_tn_tr"); //Load FX Library
+                        Function.Call(Hash.USE_PARTICLE_FX_ASSET, "scr_tn_tr");
                         // The sparks are attached to the grinder prop, offset 0.25 up its Y axis,
                         // so they follow the prop as it animates.
-                        particleeffectint = Function.Call<int>((Hash)0x1AE42C1660FD6517, (InputArgument)"scr_tn_tr_angle_grinder_sparks", (InputArgument)anglegrindercontanim, 0f, 0.25f, 0f, 0f, 0f, 0f, 1f, (InputArgument)false, (InputArgument)false, (InputArgument)false, (InputArgument)1065353216, (InputArgument)1065353216, (InputArgument)1065353216, (InputArgument)1);
+                        particleeffectint = Function.Call<int>(Hash.START_PARTICLE_FX_LOOPED_ON_ENTITY, "scr_tn_tr_angle_grinder_sparks", anglegrindercontanim, 0f, 0.25f, 0f, 0f, 0f, 0f, 1f, false, false, false, 1065353216, 1065353216, 1065353216, 1);
                         particletimer = Game.GameTime + 1000;
                         containerswitch3 = 21;
                     }
@@ -273,7 +274,7 @@ namespace container_Handler
                     {
                         // The sparks are stopped here after their 1 s. The handle is stopped again
                         // in case 30, so ending the scene early still clears them.
-                        Function.Call((Hash)0x8F75998877616996, (InputArgument)particleeffectint);
+                        Function.Call(Hash.STOP_PARTICLE_FX_LOOPED, particleeffectint);
                         containerswitch3 = 30;
                     }
                     break;
@@ -281,17 +282,17 @@ namespace container_Handler
 
                     // Ends once the player scene is past 99% of its length. Waiting for exactly
                     // 1.0 may never match, because the phase can stop just short of it.
-                    if (Function.Call<float>((Hash)0xE4A310B1D7FA73CC, (InputArgument)avicci2) > 0.99f)
+                    if (Function.Call<float>(Hash.GET_SYNCHRONIZED_SCENE_PHASE, playerScene) > 0.99f)
                     {
 
                         AddDuffel();
                         // Set before the cleanup and again after it, so the state is -1 whichever
                         // way the block is left.
                         containerswitch3 = -1;
-                        Function.Call((Hash)0x8F75998877616996, (InputArgument)particleeffectint);
+                        Function.Call(Hash.STOP_PARTICLE_FX_LOOPED, particleeffectint);
                         // This runs before the props are deleted and the collision is swapped, so
                         // the container's scene is settled first.
-                        Function.Call((Hash)0xB6C49F8A5E295A5D, (InputArgument)avicci, 0f);
+                        Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, containerScene, 0f);
                         bagprop6.Delete();
                         anglegrindercontanim.Delete();
                         // Collision moves from the container to contcoll3, the prop spawned at the
@@ -325,33 +326,33 @@ namespace container_Handler
                         if (Game.IsControlJustPressed(GTA.Control.Context))
                         {
 
-                            Function.Call((Hash)0x77ED170667F50170, (InputArgument)"DLC_CM2022/CM2022_GENERIC_01");
-                            Function.Call((Hash)0x77ED170667F50170, (InputArgument)"DLC_TUNER/DLC_Tuner_Generic");
-                            Function.Call((Hash)0x2F844A8B08D76685, (InputArgument)"DLC_CM2022/CM2022_GENERIC_01", false);
-                            Function.Call((Hash)0x2F844A8B08D76685, (InputArgument)"DLC_TUNER/DLC_Tuner_Generic", false);
-                            Function.Call((Hash)0xD3BD40951412FEF6, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@");
-                            while (!Function.Call<bool>((Hash)0xD031A9162D01088C, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@"))
+                            Function.Call(Hash.RELEASE_NAMED_SCRIPT_AUDIO_BANK, "DLC_CM2022/CM2022_GENERIC_01");
+                            Function.Call(Hash.RELEASE_NAMED_SCRIPT_AUDIO_BANK, "DLC_TUNER/DLC_Tuner_Generic");
+                            Function.Call(Hash.REQUEST_SCRIPT_AUDIO_BANK, "DLC_CM2022/CM2022_GENERIC_01", false);
+                            Function.Call(Hash.REQUEST_SCRIPT_AUDIO_BANK, "DLC_TUNER/DLC_Tuner_Generic", false);
+                            Function.Call(Hash.REQUEST_ANIM_DICT, "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@");
+                            while (!Function.Call<bool>(Hash.HAS_ANIM_DICT_LOADED, "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@"))
                             {
                                 Wait(0);
                             }
-                            Vector3 intialvector = Function.Call<Vector3>(Hash.GET_ANIM_INITIAL_OFFSET_POSITION, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", (InputArgument)"action", (InputArgument)container.Position.X, (InputArgument)container.Position.Y, (InputArgument)container.Position.Z, 0f, 0f, (InputArgument)container.Rotation.Z, 0f, (InputArgument)2);
-                            Vector3 intialrotation = Function.Call<Vector3>(Hash.GET_ANIM_INITIAL_OFFSET_ROTATION, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", (InputArgument)"action", (InputArgument)container.Position.X, (InputArgument)container.Position.Y, (InputArgument)container.Position.Z, 0f, 0f, (InputArgument)container.Rotation.Z, 0f, (InputArgument)2);
-                            int intialscene = 0;
-                            Function.Call((Hash)0xE8854A4326B9E12B, (InputArgument)(void*)&intialscene);
-                            Function.Call((Hash)0x15D3A79D4E44B913, 0, (InputArgument)intialvector.X, (InputArgument)intialvector.Y, (InputArgument)intialvector.Z, 1f, 20000, 0.1f, 512, (InputArgument)intialrotation.Z);
-                            Function.Call((Hash)0x39E72BC99E6360CB, (InputArgument)intialscene);
-                            Function.Call((Hash)0x5ABA3986D90D8A3B, (InputArgument)Game.Player.Character, (InputArgument)intialscene);
-                            Function.Call((Hash)0x3841422E9C488D8C, (InputArgument)(void*)&intialscene);
+                            Vector3 animpos = Function.Call<Vector3>(Hash.GET_ANIM_INITIAL_OFFSET_POSITION, "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", "action", container.Position.X, container.Position.Y, container.Position.Z, 0f, 0f, container.Rotation.Z, 0f, 2);
+                            Vector3 animrot = Function.Call<Vector3>(Hash.GET_ANIM_INITIAL_OFFSET_ROTATION, "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", "action", container.Position.X, container.Position.Y, container.Position.Z, 0f, 0f, container.Rotation.Z, 0f, 2);
+                            int sequence = 0;
+                            Function.Call(Hash.OPEN_SEQUENCE_TASK, (void*)&sequence);
+                            Function.Call(Hash.TASK_FOLLOW_NAV_MESH_TO_COORD, 0, animpos.X, animpos.Y, animpos.Z, 1f, 20000, 0.1f, 512, animrot.Z);
+                            Function.Call(Hash.CLOSE_SEQUENCE_TASK, sequence);
+                            Function.Call(Hash.TASK_PERFORM_SEQUENCE, Game.Player.Character, sequence);
+                            Function.Call(Hash.CLEAR_SEQUENCE_TASK, (void*)&sequence);
                             Wait(2000);
 
                             DelDuffel();
 
-                            Function.Call((Hash)0xD3BD40951412FEF6, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@");
+                            Function.Call(Hash.REQUEST_ANIM_DICT, "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@");
 
-                            Function.Call((Hash)0x77ED170667F50170, (InputArgument)"DLC_CM2022/CM2022_GENERIC_01");
-                            Function.Call((Hash)0x77ED170667F50170, (InputArgument)"DLC_TUNER/DLC_Tuner_Generic");
-                            Function.Call((Hash)0x2F844A8B08D76685, (InputArgument)"DLC_CM2022/CM2022_GENERIC_01", false);
-                            Function.Call((Hash)0x2F844A8B08D76685, (InputArgument)"DLC_TUNER/DLC_Tuner_Generic", false);
+                            Function.Call(Hash.RELEASE_NAMED_SCRIPT_AUDIO_BANK, "DLC_CM2022/CM2022_GENERIC_01");
+                            Function.Call(Hash.RELEASE_NAMED_SCRIPT_AUDIO_BANK, "DLC_TUNER/DLC_Tuner_Generic");
+                            Function.Call(Hash.REQUEST_SCRIPT_AUDIO_BANK, "DLC_CM2022/CM2022_GENERIC_01", false);
+                            Function.Call(Hash.REQUEST_SCRIPT_AUDIO_BANK, "DLC_TUNER/DLC_Tuner_Generic", false);
 
                             Model model1 = new Model("hei_p_m_bag_var22_arm_s");
                             model1.Request(10000);
@@ -387,43 +388,43 @@ namespace container_Handler
                     }
                     break;
                 case 10:
-                    Function.Call((Hash)0xD3BD40951412FEF6, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@");
-                    while (!Function.Call<bool>((Hash)0xD031A9162D01088C, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@"))
+                    Function.Call(Hash.REQUEST_ANIM_DICT, "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@");
+                    while (!Function.Call<bool>(Hash.HAS_ANIM_DICT_LOADED, "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@"))
                     {
                         Wait(0);
                     }
-                    Function.Call((Hash)0x77ED170667F50170, (InputArgument)"DLC_CM2022/CM2022_GENERIC_01");
-                    Function.Call((Hash)0x77ED170667F50170, (InputArgument)"DLC_TUNER/DLC_Tuner_Generic");
-                    Function.Call((Hash)0x2F844A8B08D76685, (InputArgument)"DLC_CM2022/CM2022_GENERIC_01", false);
-                    Function.Call((Hash)0x2F844A8B08D76685, (InputArgument)"DLC_TUNER/DLC_Tuner_Generic", false);
+                    Function.Call(Hash.RELEASE_NAMED_SCRIPT_AUDIO_BANK, "DLC_CM2022/CM2022_GENERIC_01");
+                    Function.Call(Hash.RELEASE_NAMED_SCRIPT_AUDIO_BANK, "DLC_TUNER/DLC_Tuner_Generic");
+                    Function.Call(Hash.REQUEST_SCRIPT_AUDIO_BANK, "DLC_CM2022/CM2022_GENERIC_01", false);
+                    Function.Call(Hash.REQUEST_SCRIPT_AUDIO_BANK, "DLC_TUNER/DLC_Tuner_Generic", false);
 
-                    Function.Call((Hash)0xD3BD40951412FEF6, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@");
-                    avicci2 = Function.Call<int>((Hash)0x8C18E0F9080ADD73, (InputArgument)container.Position.X, (InputArgument)container.Position.Y, (InputArgument)container.Position.Z, 0f, 0f, (InputArgument)container.Rotation.Z, (InputArgument)2);
-                    avicci = Function.Call<int>((Hash)0x8C18E0F9080ADD73, (InputArgument)container.Position.X, (InputArgument)container.Position.Y, (InputArgument)container.Position.Z, 0f, 0f, (InputArgument)container.Rotation.Z, (InputArgument)2);
+                    Function.Call(Hash.REQUEST_ANIM_DICT, "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@");
+                    playerScene = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, container.Position.X, container.Position.Y, container.Position.Z, 0f, 0f, container.Rotation.Z, 2);
+                    containerScene = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, container.Position.X, container.Position.Y, container.Position.Z, 0f, 0f, container.Rotation.Z, 2);
 
-                    Function.Call((Hash)0xEEA929141F699854, (InputArgument)Game.Player.Character, (InputArgument)avicci2, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", (InputArgument)"action", (InputArgument)4f, (InputArgument)(-15f), (InputArgument)3341, (InputArgument)16, (InputArgument)1148846080, (InputArgument)0);
-                    Function.Call((Hash)0x40FDEDB72F8293B2, (InputArgument)Game.Player.Character);
+                    Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, playerScene, "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", "action", 4f, -15f, 3341, 16, 1148846080, 0);
+                    Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
 
-                    Function.Call((Hash)0xC77720A12FE14A86, (InputArgument)bagprop6, (InputArgument)avicci2, (InputArgument)"action_bag", (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, (InputArgument)(-1f), (InputArgument)0, (InputArgument)1148846080);
+                    Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, bagprop6, playerScene, "action_bag", "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, -1f, 0, 1148846080);
 
-                    Function.Call((Hash)0xC77720A12FE14A86, (InputArgument)contlock, (InputArgument)avicci, (InputArgument)"action_lock", (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, (InputArgument)(-1f), (InputArgument)0, (InputArgument)1148846080);
-                    Function.Call((Hash)0xC77720A12FE14A86, (InputArgument)anglegrindercontanim, (InputArgument)avicci2, (InputArgument)"action_angle_grinder", (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, (InputArgument)(-1f), (InputArgument)0, (InputArgument)1148846080);
+                    Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, contlock, containerScene, "action_lock", "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, -1f, 0, 1148846080);
+                    Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, anglegrindercontanim, playerScene, "action_angle_grinder", "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, -1f, 0, 1148846080);
 
-                    Function.Call((Hash)0xC77720A12FE14A86, (InputArgument)contcoll3, (InputArgument)avicci, (InputArgument)"action_container", (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, (InputArgument)(-1f), (InputArgument)0, (InputArgument)1148846080);
-                    Function.Call((Hash)0xC77720A12FE14A86, (InputArgument)container, (InputArgument)avicci, (InputArgument)"action_container", (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, (InputArgument)(-1f), (InputArgument)0, (InputArgument)1148846080);
+                    Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, contcoll3, containerScene, "action_container", "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, -1f, 0, 1148846080);
+                    Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, container, containerScene, "action_container", "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, -1f, 0, 1148846080);
 
 
                     particletimer = Game.GameTime + 4000;
-                    Function.Call((Hash)0xB80D8756B4668AB6, (InputArgument)"scr_tn_tr"); //Load FX Library                   
+                    Function.Call(Hash.REQUEST_NAMED_PTFX_ASSET, "scr_tn_tr"); //Load FX Library                   
                     containerswitch2 = 20;
                     break;
                 case 20:
                     if (Game.GameTime > particletimer)
                     {
-                        Function.Call((Hash)0xB80D8756B4668AB6, (InputArgument)"scr_tn_tr"); //Load FX Library
-                        Function.Call((Hash)0x6C38AF3693A69A91, (InputArgument)"scr_tn_tr");
+                        Function.Call(Hash.REQUEST_NAMED_PTFX_ASSET, "scr_tn_tr"); //Load FX Library
+                        Function.Call(Hash.USE_PARTICLE_FX_ASSET, "scr_tn_tr");
 
-                        particleeffectint = Function.Call<int>((Hash)0x1AE42C1660FD6517, (InputArgument)"scr_tn_tr_angle_grinder_sparks", (InputArgument)anglegrindercontanim, 0f, 0.25f, 0f, 0f, 0f, 0f, 1f, (InputArgument)false, (InputArgument)false, (InputArgument)false, (InputArgument)1065353216, (InputArgument)1065353216, (InputArgument)1065353216, (InputArgument)1);
+                        particleeffectint = Function.Call<int>(Hash.START_PARTICLE_FX_LOOPED_ON_ENTITY, "scr_tn_tr_angle_grinder_sparks", anglegrindercontanim, 0f, 0.25f, 0f, 0f, 0f, 0f, 1f, false, false, false, 1065353216, 1065353216, 1065353216, 1);
                         particletimer = Game.GameTime + 1000;
                         containerswitch2 = 21;
                     }
@@ -431,19 +432,19 @@ namespace container_Handler
                 case 21:
                     if (Game.GameTime > particletimer)
                     {
-                        Function.Call((Hash)0x8F75998877616996, (InputArgument)particleeffectint);
+                        Function.Call(Hash.STOP_PARTICLE_FX_LOOPED, particleeffectint);
                         containerswitch2 = 30;
                     }
                     break;
                 case 30:
 
-                    if (Function.Call<float>((Hash)0xE4A310B1D7FA73CC, (InputArgument)avicci2) > 0.99f)
+                    if (Function.Call<float>(Hash.GET_SYNCHRONIZED_SCENE_PHASE, playerScene) > 0.99f)
                     {
 
                         AddDuffel();
                         containerswitch2 = -1;
-                        Function.Call((Hash)0x8F75998877616996, (InputArgument)particleeffectint);
-                        Function.Call((Hash)0xB6C49F8A5E295A5D, (InputArgument)avicci, 0f);
+                        Function.Call(Hash.STOP_PARTICLE_FX_LOOPED, particleeffectint);
+                        Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, containerScene, 0f);
                         bagprop6.Delete();
                         anglegrindercontanim.Delete();
                         container.IsPositionFrozen = false;
@@ -472,33 +473,33 @@ namespace container_Handler
                         if (Game.IsControlJustPressed(GTA.Control.Context))
                         {
 
-                            Function.Call((Hash)0x77ED170667F50170, (InputArgument)"DLC_CM2022/CM2022_GENERIC_01");
-                            Function.Call((Hash)0x77ED170667F50170, (InputArgument)"DLC_TUNER/DLC_Tuner_Generic");
-                            Function.Call((Hash)0x2F844A8B08D76685, (InputArgument)"DLC_CM2022/CM2022_GENERIC_01", false);
-                            Function.Call((Hash)0x2F844A8B08D76685, (InputArgument)"DLC_TUNER/DLC_Tuner_Generic", false);
-                            Function.Call((Hash)0xD3BD40951412FEF6, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@");
-                            while (!Function.Call<bool>((Hash)0xD031A9162D01088C, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@"))
+                            Function.Call(Hash.RELEASE_NAMED_SCRIPT_AUDIO_BANK, "DLC_CM2022/CM2022_GENERIC_01");
+                            Function.Call(Hash.RELEASE_NAMED_SCRIPT_AUDIO_BANK, "DLC_TUNER/DLC_Tuner_Generic");
+                            Function.Call(Hash.REQUEST_SCRIPT_AUDIO_BANK, "DLC_CM2022/CM2022_GENERIC_01", false);
+                            Function.Call(Hash.REQUEST_SCRIPT_AUDIO_BANK, "DLC_TUNER/DLC_Tuner_Generic", false);
+                            Function.Call(Hash.REQUEST_ANIM_DICT, "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@");
+                            while (!Function.Call<bool>(Hash.HAS_ANIM_DICT_LOADED, "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@"))
                             {
                                 Wait(0);
                             }
-                            Vector3 intialvector = Function.Call<Vector3>(Hash.GET_ANIM_INITIAL_OFFSET_POSITION, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", (InputArgument)"action", (InputArgument)container.Position.X, (InputArgument)container.Position.Y, (InputArgument)container.Position.Z, 0f, 0f, (InputArgument)container.Rotation.Z, 0f, (InputArgument)2);
-                            Vector3 intialrotation = Function.Call<Vector3>(Hash.GET_ANIM_INITIAL_OFFSET_ROTATION, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", (InputArgument)"action", (InputArgument)container.Position.X, (InputArgument)container.Position.Y, (InputArgument)container.Position.Z, 0f, 0f, (InputArgument)container.Rotation.Z, 0f, (InputArgument)2);
-                            int intialscene = 0;
-                            Function.Call((Hash)0xE8854A4326B9E12B, (InputArgument)(void*)&intialscene);
-                            Function.Call((Hash)0x15D3A79D4E44B913, 0, (InputArgument)intialvector.X, (InputArgument)intialvector.Y, (InputArgument)intialvector.Z, 1f, 20000, 0.1f, 512, (InputArgument)intialrotation.Z);
-                            Function.Call((Hash)0x39E72BC99E6360CB, (InputArgument)intialscene);
-                            Function.Call((Hash)0x5ABA3986D90D8A3B, (InputArgument)Game.Player.Character, (InputArgument)intialscene);
-                            Function.Call((Hash)0x3841422E9C488D8C, (InputArgument)(void*)&intialscene);
+                            Vector3 animpos = Function.Call<Vector3>(Hash.GET_ANIM_INITIAL_OFFSET_POSITION, "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", "action", container.Position.X, container.Position.Y, container.Position.Z, 0f, 0f, container.Rotation.Z, 0f, 2);
+                            Vector3 animrot = Function.Call<Vector3>(Hash.GET_ANIM_INITIAL_OFFSET_ROTATION, "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", "action", container.Position.X, container.Position.Y, container.Position.Z, 0f, 0f, container.Rotation.Z, 0f, 2);
+                            int sequence = 0;
+                            Function.Call(Hash.OPEN_SEQUENCE_TASK, (void*)&sequence);
+                            Function.Call(Hash.TASK_FOLLOW_NAV_MESH_TO_COORD, 0, animpos.X, animpos.Y, animpos.Z, 1f, 20000, 0.1f, 512, animrot.Z);
+                            Function.Call(Hash.CLOSE_SEQUENCE_TASK, sequence);
+                            Function.Call(Hash.TASK_PERFORM_SEQUENCE, Game.Player.Character, sequence);
+                            Function.Call(Hash.CLEAR_SEQUENCE_TASK, (void*)&sequence);
                             Wait(2000);
 
                             DelDuffel();
 
-                            Function.Call((Hash)0xD3BD40951412FEF6, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@");
+                            Function.Call(Hash.REQUEST_ANIM_DICT, "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@");
 
-                            Function.Call((Hash)0x77ED170667F50170, (InputArgument)"DLC_CM2022/CM2022_GENERIC_01");
-                            Function.Call((Hash)0x77ED170667F50170, (InputArgument)"DLC_TUNER/DLC_Tuner_Generic");
-                            Function.Call((Hash)0x2F844A8B08D76685, (InputArgument)"DLC_CM2022/CM2022_GENERIC_01", false);
-                            Function.Call((Hash)0x2F844A8B08D76685, (InputArgument)"DLC_TUNER/DLC_Tuner_Generic", false);
+                            Function.Call(Hash.RELEASE_NAMED_SCRIPT_AUDIO_BANK, "DLC_CM2022/CM2022_GENERIC_01");
+                            Function.Call(Hash.RELEASE_NAMED_SCRIPT_AUDIO_BANK, "DLC_TUNER/DLC_Tuner_Generic");
+                            Function.Call(Hash.REQUEST_SCRIPT_AUDIO_BANK, "DLC_CM2022/CM2022_GENERIC_01", false);
+                            Function.Call(Hash.REQUEST_SCRIPT_AUDIO_BANK, "DLC_TUNER/DLC_Tuner_Generic", false);
 
                             Model model1 = new Model("hei_p_m_bag_var22_arm_s");
                             model1.Request(10000);
@@ -534,42 +535,42 @@ namespace container_Handler
                     }
                     break;
                 case 10:
-                    Function.Call((Hash)0xD3BD40951412FEF6, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@");
-                    while (!Function.Call<bool>((Hash)0xD031A9162D01088C, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@"))
+                    Function.Call(Hash.REQUEST_ANIM_DICT, "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@");
+                    while (!Function.Call<bool>(Hash.HAS_ANIM_DICT_LOADED, "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@"))
                     {
                         Wait(0);
                     }
-                    Function.Call((Hash)0x77ED170667F50170, (InputArgument)"DLC_CM2022/CM2022_GENERIC_01");
-                    Function.Call((Hash)0x77ED170667F50170, (InputArgument)"DLC_TUNER/DLC_Tuner_Generic");
-                    Function.Call((Hash)0x2F844A8B08D76685, (InputArgument)"DLC_CM2022/CM2022_GENERIC_01", false);
-                    Function.Call((Hash)0x2F844A8B08D76685, (InputArgument)"DLC_TUNER/DLC_Tuner_Generic", false);
+                    Function.Call(Hash.RELEASE_NAMED_SCRIPT_AUDIO_BANK, "DLC_CM2022/CM2022_GENERIC_01");
+                    Function.Call(Hash.RELEASE_NAMED_SCRIPT_AUDIO_BANK, "DLC_TUNER/DLC_Tuner_Generic");
+                    Function.Call(Hash.REQUEST_SCRIPT_AUDIO_BANK, "DLC_CM2022/CM2022_GENERIC_01", false);
+                    Function.Call(Hash.REQUEST_SCRIPT_AUDIO_BANK, "DLC_TUNER/DLC_Tuner_Generic", false);
 
-                    Function.Call((Hash)0xD3BD40951412FEF6, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@");
-                    avicci2 = Function.Call<int>((Hash)0x8C18E0F9080ADD73, (InputArgument)container.Position.X, (InputArgument)container.Position.Y, (InputArgument)container.Position.Z, 0f, 0f, (InputArgument)container.Rotation.Z, (InputArgument)2);
-                    avicci = Function.Call<int>((Hash)0x8C18E0F9080ADD73, (InputArgument)container.Position.X, (InputArgument)container.Position.Y, (InputArgument)container.Position.Z, 0f, 0f, (InputArgument)container.Rotation.Z, (InputArgument)2);
+                    Function.Call(Hash.REQUEST_ANIM_DICT, "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@");
+                    playerScene = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, container.Position.X, container.Position.Y, container.Position.Z, 0f, 0f, container.Rotation.Z, 2);
+                    containerScene = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, container.Position.X, container.Position.Y, container.Position.Z, 0f, 0f, container.Rotation.Z, 2);
 
-                    Function.Call((Hash)0xEEA929141F699854, (InputArgument)Game.Player.Character, (InputArgument)avicci2, (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", (InputArgument)"action", (InputArgument)4f, (InputArgument)(-15f), (InputArgument)3341, (InputArgument)16, (InputArgument)1148846080, (InputArgument)0);
-                    Function.Call((Hash)0x40FDEDB72F8293B2, (InputArgument)Game.Player.Character);
+                    Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, playerScene, "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", "action", 4f, -15f, 3341, 16, 1148846080, 0);
+                    Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
 
-                    Function.Call((Hash)0xC77720A12FE14A86, (InputArgument)bagprop6, (InputArgument)avicci2, (InputArgument)"action_bag", (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, (InputArgument)(-1f), (InputArgument)0, (InputArgument)1148846080);
+                    Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, bagprop6, playerScene, "action_bag", "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, -1f, 0, 1148846080);
 
-                    Function.Call((Hash)0xC77720A12FE14A86, (InputArgument)contlock, (InputArgument)avicci, (InputArgument)"action_lock", (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, (InputArgument)(-1f), (InputArgument)0, (InputArgument)1148846080);
-                    Function.Call((Hash)0xC77720A12FE14A86, (InputArgument)anglegrindercontanim, (InputArgument)avicci2, (InputArgument)"action_angle_grinder", (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, (InputArgument)(-1f), (InputArgument)0, (InputArgument)1148846080);
+                    Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, contlock, containerScene, "action_lock", "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, -1f, 0, 1148846080);
+                    Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, anglegrindercontanim, playerScene, "action_angle_grinder", "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, -1f, 0, 1148846080);
 
-                    Function.Call((Hash)0xC77720A12FE14A86, (InputArgument)contcoll3, (InputArgument)avicci, (InputArgument)"action_container", (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, (InputArgument)(-1f), (InputArgument)0, (InputArgument)1148846080);
-                    Function.Call((Hash)0xC77720A12FE14A86, (InputArgument)container, (InputArgument)avicci, (InputArgument)"action_container", (InputArgument)"anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, (InputArgument)(-1f), (InputArgument)0, (InputArgument)1148846080);
+                    Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, contcoll3, containerScene, "action_container", "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, -1f, 0, 1148846080);
+                    Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, container, containerScene, "action_container", "anim@scripted@player@mission@tunf_train_ig1_container_p1@male@", 1f, -1f, 0, 1148846080);
 
 
                     particletimer = Game.GameTime + 4000;
-                    Function.Call((Hash)0xB80D8756B4668AB6, (InputArgument)"scr_tn_tr"); //Load FX Library
+                    Function.Call(Hash.REQUEST_NAMED_PTFX_ASSET, "scr_tn_tr"); //Load FX Library
                     containerswitch1 = 20;
                     break;
                 case 20:
                     if (Game.GameTime > particletimer)
                     {
-                        Function.Call((Hash)0xB80D8756B4668AB6, (InputArgument)"scr_tn_tr"); //Load FX Library
-                        Function.Call((Hash)0x6C38AF3693A69A91, (InputArgument)"scr_tn_tr");
-                        particleeffectint = Function.Call<int>((Hash)0x1AE42C1660FD6517, (InputArgument)"scr_tn_tr_angle_grinder_sparks", (InputArgument)anglegrindercontanim, 0f, 0.25f, 0f, 0f, 0f, 0f, 1f, (InputArgument)false, (InputArgument)false, (InputArgument)false, (InputArgument)1065353216, (InputArgument)1065353216, (InputArgument)1065353216, (InputArgument)1);
+                        Function.Call(Hash.REQUEST_NAMED_PTFX_ASSET, "scr_tn_tr"); //Load FX Library
+                        Function.Call(Hash.USE_PARTICLE_FX_ASSET, "scr_tn_tr");
+                        particleeffectint = Function.Call<int>(Hash.START_PARTICLE_FX_LOOPED_ON_ENTITY, "scr_tn_tr_angle_grinder_sparks", anglegrindercontanim, 0f, 0.25f, 0f, 0f, 0f, 0f, 1f, false, false, false, 1065353216, 1065353216, 1065353216, 1);
                         particletimer = Game.GameTime + 1000;
                         containerswitch1 = 21;
                     }
@@ -577,19 +578,19 @@ namespace container_Handler
                 case 21:
                     if (Game.GameTime > particletimer)
                     {
-                        Function.Call((Hash)0x8F75998877616996, (InputArgument)particleeffectint);
+                        Function.Call(Hash.STOP_PARTICLE_FX_LOOPED, particleeffectint);
                         containerswitch1 = 30;
                     }
                     break;
                 case 30:
 
-                    if (Function.Call<float>((Hash)0xE4A310B1D7FA73CC, (InputArgument)avicci2) > 0.99f)
+                    if (Function.Call<float>(Hash.GET_SYNCHRONIZED_SCENE_PHASE, playerScene) > 0.99f)
                     {
 
                         AddDuffel();
                         containerswitch1 = -1;
-                        Function.Call((Hash)0x8F75998877616996, (InputArgument)particleeffectint);
-                        Function.Call((Hash)0xB6C49F8A5E295A5D, (InputArgument)avicci, 0f);
+                        Function.Call(Hash.STOP_PARTICLE_FX_LOOPED, particleeffectint);
+                        Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, containerScene, 0f);
                         bagprop6.Delete();
                         anglegrindercontanim.Delete();
                         container.IsPositionFrozen = false;
