@@ -10,7 +10,7 @@ namespace YatchRobbery
 {
     /// <summary>
     /// Drives the loot-grab sequences, one tick at a time. Cash, weed, coke and gold each have
-    /// their own step counter (gtgrabint5, weedint, cokeint, goldint). They all share one bag prop,
+    /// their own step counter (cashint, weedint, cokeint, goldint). They all share one bag prop,
     /// one hand prop, the two scene handles and the grab speed, so one grab's props and scenes must
     /// be finished before another kind starts.
     /// </summary>
@@ -48,7 +48,7 @@ namespace YatchRobbery
         /// Hand prop: a cash pile attached to the player's hand during the grab. The distance
         /// between it and bagprop6 decides when a handful counts as bagged.
         /// </summary>
-        private Prop handcashpropasd2;
+        private Prop handcashprop;
 
         private bool TimerBar = false;
 
@@ -77,7 +77,7 @@ namespace YatchRobbery
 
         private int goldint;
 
-        private int gtgrabint5 = 0;
+        private int cashint = 0;
 
         private int takeint = 0;
 
@@ -132,14 +132,14 @@ namespace YatchRobbery
                     case 0:
                         // Pays 75 to takeint, 777 to take100int and 75777 to totaltake per
                         // handful. For example, three hand-to-bag trips add 225, 2331 and 227331.
-                        if (handcashpropasd2.Position.DistanceTo(bagprop6.Position) < 0.33f)
+                        if (handcashprop.Position.DistanceTo(bagprop6.Position) < 0.33f)
                         {
                             Main.takeint += 75;
                             Main.take100int += 777;
                             Main.totaltake += 75777;
                             Function.Call(Hash._PLAY_SOUND_FRONTEND, -1, "REMOTE_PLYR_CASH_COUNTER_INCREASE", "DLC_HEISTS_GENERAL_FRONTEND_SOUNDS");
                             Function.Call(Hash._PLAY_SOUND_FRONTEND, -1, "REMOTE_PLYR_CASH_COUNTER_COMPLETE", "DLC_HEISTS_GENERAL_FRONTEND_SOUNDS");
-                            handcashpropasd2.IsVisible = false;
+                            handcashprop.IsVisible = false;
                             // Parking on 10 keeps the award from repeating every tick while the
                             // hand stays near the bag.
                             LeSecondInt = 10;
@@ -165,7 +165,7 @@ namespace YatchRobbery
                         if (Function.Call<bool>(Hash.HAS_ANIM_EVENT_FIRED, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "CASH_APPEAR")))
                         {
                             Function.Call(Hash._REQUEST_AMBIENT_AUDIO_BANK, "HUD_FRONTEND_CUSTOM_SOUNDSET");
-                            Function.Call(Hash.SET_ENTITY_VISIBLE, handcashpropasd2, true, 0);
+                            Function.Call(Hash.SET_ENTITY_VISIBLE, handcashprop, true, 0);
                         }
 
                         if (Function.Call<bool>(Hash.HAS_ANIM_EVENT_FIRED, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "RELEASE_CASH_DESTROY")))
@@ -176,7 +176,7 @@ namespace YatchRobbery
                             Main.totaltake += 75777;
                             Function.Call(Hash._PLAY_SOUND_FRONTEND, -1, "REMOTE_PLYR_CASH_COUNTER_INCREASE", "DLC_HEISTS_GENERAL_FRONTEND_SOUNDS");
                             Function.Call(Hash._PLAY_SOUND_FRONTEND, -1, "REMOTE_PLYR_CASH_COUNTER_COMPLETE", "DLC_HEISTS_GENERAL_FRONTEND_SOUNDS");
-                            handcashpropasd2.IsVisible = false;
+                            handcashprop.IsVisible = false;
                         }
 
                         break;
@@ -184,21 +184,21 @@ namespace YatchRobbery
                     // bag, and disarms it when the hand comes back inside. A distance of exactly
                     // 0.33 m matches neither test, so nothing changes on that tick.
                     case 10:
-                        if (handcashpropasd2.Position.DistanceTo(bagprop6.Position) < 0.33f)
+                        if (handcashprop.Position.DistanceTo(bagprop6.Position) < 0.33f)
                         {
                             LeSecondBool = false;
-                            handcashpropasd2.IsCollisionEnabled = false;
-                            handcashpropasd2.IsVisible = false;
+                            handcashprop.IsCollisionEnabled = false;
+                            handcashprop.IsVisible = false;
                         }
 
                         // Setting LeSecondInt back to 0 here is what lets the next return to the
                         // bag pay again. One away-and-back trip pays exactly one handful.
-                        if (handcashpropasd2.Position.DistanceTo(bagprop6.Position) > 0.33f)
+                        if (handcashprop.Position.DistanceTo(bagprop6.Position) > 0.33f)
                         {
                             LeSecondBool = true;
                             LeSecondInt = 0;
-                            handcashpropasd2.IsCollisionEnabled = false;
-                            handcashpropasd2.IsVisible = false;
+                            handcashprop.IsCollisionEnabled = false;
+                            handcashprop.IsVisible = false;
                         }
 
                         break;
@@ -213,14 +213,14 @@ namespace YatchRobbery
                 switch (LeSecondInt2)
                 {
                     case 0:
-                        if (handcashpropasd2.Position.DistanceTo(bagprop6.Position) < 0.33f)
+                        if (handcashprop.Position.DistanceTo(bagprop6.Position) < 0.33f)
                         {
                             Main.takeint += 150;
                             Main.take100int += 777;
                             Main.totaltake += 150777;
                             Function.Call(Hash._PLAY_SOUND_FRONTEND, -1, "REMOTE_PLYR_CASH_COUNTER_INCREASE", "DLC_HEISTS_GENERAL_FRONTEND_SOUNDS");
                             Function.Call(Hash._PLAY_SOUND_FRONTEND, -1, "REMOTE_PLYR_CASH_COUNTER_COMPLETE", "DLC_HEISTS_GENERAL_FRONTEND_SOUNDS");
-                            handcashpropasd2.IsVisible = false;
+                            handcashprop.IsVisible = false;
                             // Parks on 10 so the payout happens once per trip to the bag.
                             LeSecondInt2 = 10;
                         }
@@ -243,7 +243,7 @@ namespace YatchRobbery
                         if (Function.Call<bool>(Hash.HAS_ANIM_EVENT_FIRED, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "CASH_APPEAR")))
                         {
                             Function.Call(Hash._REQUEST_AMBIENT_AUDIO_BANK, "HUD_FRONTEND_CUSTOM_SOUNDSET");
-                            Function.Call(Hash.SET_ENTITY_VISIBLE, handcashpropasd2, true, 0);
+                            Function.Call(Hash.SET_ENTITY_VISIBLE, handcashprop, true, 0);
                         }
 
                         if (Function.Call<bool>(Hash.HAS_ANIM_EVENT_FIRED, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "RELEASE_CASH_DESTROY")))
@@ -253,26 +253,26 @@ namespace YatchRobbery
                             Main.totaltake += 75777;
                             Function.Call(Hash._PLAY_SOUND_FRONTEND, -1, "REMOTE_PLYR_CASH_COUNTER_INCREASE", "DLC_HEISTS_GENERAL_FRONTEND_SOUNDS");
                             Function.Call(Hash._PLAY_SOUND_FRONTEND, -1, "REMOTE_PLYR_CASH_COUNTER_COMPLETE", "DLC_HEISTS_GENERAL_FRONTEND_SOUNDS");
-                            handcashpropasd2.IsVisible = false;
+                            handcashprop.IsVisible = false;
                         }
 
                         break;
                     // The distance test re-arms LeSecondBool2 whenever the hand prop leaves the
                     // 0.33 m radius around the bag.
                     case 10:
-                        if (handcashpropasd2.Position.DistanceTo(bagprop6.Position) < 0.33f)
+                        if (handcashprop.Position.DistanceTo(bagprop6.Position) < 0.33f)
                         {
                             LeSecondBool2 = false;
-                            handcashpropasd2.IsCollisionEnabled = false;
-                            handcashpropasd2.IsVisible = false;
+                            handcashprop.IsCollisionEnabled = false;
+                            handcashprop.IsVisible = false;
                         }
 
-                        if (handcashpropasd2.Position.DistanceTo(bagprop6.Position) > 0.33f)
+                        if (handcashprop.Position.DistanceTo(bagprop6.Position) > 0.33f)
                         {
                             LeSecondBool2 = true;
                             LeSecondInt2 = 0;
-                            handcashpropasd2.IsCollisionEnabled = false;
-                            handcashpropasd2.IsVisible = false;
+                            handcashprop.IsCollisionEnabled = false;
+                            handcashprop.IsVisible = false;
                         }
 
                         break;
@@ -299,7 +299,7 @@ namespace YatchRobbery
                                 {
                                     // Confirms the model before the prop is kept as the current
                                     // target for this kind.
-                                    if (array[i].Model == new Model("h4_prop_h4_cash_stack_01a") && (gtgrabint5 == 0 || array[i].Handle == cashprop.Handle))
+                                    if (array[i].Model == new Model("h4_prop_h4_cash_stack_01a") && (cashint == 0 || array[i].Handle == cashprop.Handle))
                                     {
                                         cashprop = array[i];
 
@@ -441,7 +441,7 @@ namespace YatchRobbery
         {
             // The switch runs one step per call. Steps 0, 30 and 31 also need the player within
             // range, otherwise they wait.
-            switch (gtgrabint5)
+            switch (cashint)
             {
                 case 0:
                     World.DrawMarker(MarkerType.VerticalCylinder, new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z), new Vector3(0, 0, 0), new Vector3(0, 0, 0), new Vector3(1, 1, 1), Color.FromArgb(0, 0, 225));
@@ -490,19 +490,19 @@ namespace YatchRobbery
                                 bagprop6.IsCollisionEnabled = false;
                                 // The step moves to 10 if either prop was created. Both blocks set
                                 // it, so one failed model does not hold the grab at step 0.
-                                gtgrabint5 = 10;
+                                cashint = 10;
                             }
                             Model model1 = new Model("hei_prop_heist_cash_pile");
                             model1.Request(10000);
                             if (model1.IsValid && model1.IsInCdImage)
                             {
                                 while (!model1.IsLoaded) Script.Wait(50);
-                                handcashpropasd2 = World.CreateProp(model1, Game.Player.Character.Position, false, false);
-                                handcashpropasd2.IsCollisionEnabled = false;
+                                handcashprop = World.CreateProp(model1, Game.Player.Character.Position, false, false);
+                                handcashprop.IsCollisionEnabled = false;
                                 // Created hidden; the grab step attaches it and the award checks
                                 // show or hide it.
-                                handcashpropasd2.IsVisible = false;
-                                gtgrabint5 = 10;
+                                handcashprop.IsVisible = false;
+                                cashint = 10;
                             }
                         }
                     }
@@ -527,7 +527,7 @@ namespace YatchRobbery
                     Function.Call(Hash.RELEASE_NAMED_SCRIPT_AUDIO_BANK, "DLC_HEI4/DLCHEI4_GENERIC_01", -1);
                     // Jumps straight to 30 on the next tick without waiting for the enter
                     // animation to finish.
-                    gtgrabint5 = 30;
+                    cashint = 30;
                     break;
                 case 30:
                     World.DrawMarker(MarkerType.VerticalCylinder, new Vector3(gold.Position.X, gold.Position.Y, gold.Position.Z), new Vector3(0, 0, 0), new Vector3(0, 0, 0), new Vector3(1, 1, 1), Color.FromArgb(0, 0, 225));
@@ -543,11 +543,11 @@ namespace YatchRobbery
                             // Starts the TimerBar award tracking at its distance step.
                             TimerBar = true;
                             TimerBarInt = 10;
-                            handcashpropasd2.IsCollisionEnabled = false;
-                            handcashpropasd2.IsVisible = false;
+                            handcashprop.IsCollisionEnabled = false;
+                            handcashprop.IsVisible = false;
                             // Attaches the hand prop to bone 60309 with zero offset, so its
                             // position follows the hand for the 0.33 m bag test.
-                            Function.Call(Hash.ATTACH_ENTITY_TO_ENTITY, handcashpropasd2, Game.Player.Character, 60309, 0.00f, 0.000f, 0.0000f, 0.0f, 0.0f, 0.0f, false, false, false, false, 0, true);
+                            Function.Call(Hash.ATTACH_ENTITY_TO_ENTITY, handcashprop, Game.Player.Character, 60309, 0.00f, 0.000f, 0.0000f, 0.0f, 0.0f, 0.0f, false, false, false, false, 0, true);
                             Function.Call(Hash.REQUEST_ANIM_DICT, "anim@scripted@heist@ig1_table_grab@cash@male@");
                             // New scenes replace the handles from step 10; the grab runs on
                             // alridex2.
@@ -561,7 +561,7 @@ namespace YatchRobbery
                             Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, gold, alridex2, "grab_cash", "anim@scripted@heist@ig1_table_grab@cash@male@", 1f, -1f, 0, 1148846080);
                             Function.Call(Hash.RELEASE_NAMED_SCRIPT_AUDIO_BANK, "DLC_HEI4/DLCHEI4_GENERIC_01", false);
                             Function.Call(Hash.RELEASE_NAMED_SCRIPT_AUDIO_BANK, "DLC_HEIST3/HEIST_FINALE_STEAL_PAINTINGS", false);
-                            gtgrabint5 = 31;
+                            cashint = 31;
                         }
                     }
                     break;
@@ -614,7 +614,7 @@ namespace YatchRobbery
                         // step 31.
                         if (Function.Call<float>(Hash.GET_SYNCHRONIZED_SCENE_PHASE, alridex2) > 0.99f)
                         {
-                            gtgrabint5 = 40;
+                            cashint = 40;
                         }
                     }
                     break;
@@ -638,7 +638,7 @@ namespace YatchRobbery
                         Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, extra, "anim@scripted@heist@ig1_table_grab@cash@male@", "exit", 4f, -15f, 3341, 16, 1148846080, 0);
                         Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
                         Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, bagprop6, extra, "exit_bag", "anim@scripted@heist@ig1_table_grab@cash@male@", 1f, -1f, 0, 1148846080);
-                        gtgrabint5 = 50;
+                        cashint = 50;
                     }
                     break;
                 case 50:
@@ -655,11 +655,11 @@ namespace YatchRobbery
                         cashfinishint++;
                         gold?.Delete();
                         cashspeed = 0.5f;
-                        handcashpropasd2.Delete();
+                        handcashprop.Delete();
                         // Clears the scene task so the player regains control right away.
                         Game.Player.Character.Task.ClearAll();
                         // Back to step 0. Any remaining cash stack in range can be grabbed next.
-                        gtgrabint5 = 0;
+                        cashint = 0;
                     }
                     break;
             }
@@ -711,9 +711,9 @@ namespace YatchRobbery
                             if (model1.IsValid && model1.IsInCdImage)
                             {
                                 while (!model1.IsLoaded) Script.Wait(50);
-                                handcashpropasd2 = World.CreateProp(model1, Game.Player.Character.Position, false, false);
-                                handcashpropasd2.IsCollisionEnabled = false;
-                                handcashpropasd2.IsVisible = false;
+                                handcashprop = World.CreateProp(model1, Game.Player.Character.Position, false, false);
+                                handcashprop.IsCollisionEnabled = false;
+                                handcashprop.IsVisible = false;
                                 weedint = 10;
                             }
                         }
@@ -746,11 +746,11 @@ namespace YatchRobbery
                     animcam3test.NearDepthOfField = 100f;
                     animcam4test.DepthOfFieldStrength = 100f;
                     animcam3test.DepthOfFieldStrength = 100f;
-                    gtgrabint5 = 2;
+                    cashint = 2;
                     break;
                 case 2:
                     Function.Call(Hash.SET_CAM_ACTIVE_WITH_INTERP, animcam3test, animcam4test, 2500, 1, -1);
-                    gtgrabint5 = 10;
+                    cashint = 10;
                     break;
                 case 10:
                     Function.Call(Hash.REQUEST_ANIM_DICT, "anim@scripted@heist@ig1_table_grab@cash@male@");
@@ -777,9 +777,9 @@ namespace YatchRobbery
                         {
                             TimerBar = true;
                             TimerBarInt = 10;
-                            handcashpropasd2.IsCollisionEnabled = false;
-                            handcashpropasd2.IsVisible = false;
-                            Function.Call(Hash.ATTACH_ENTITY_TO_ENTITY, handcashpropasd2, Game.Player.Character, 60309, 0.00f, 0.000f, 0.0000f, 0.0f, 0.0f, 0.0f, false, false, false, false, 0, true);
+                            handcashprop.IsCollisionEnabled = false;
+                            handcashprop.IsVisible = false;
+                            Function.Call(Hash.ATTACH_ENTITY_TO_ENTITY, handcashprop, Game.Player.Character, 60309, 0.00f, 0.000f, 0.0000f, 0.0f, 0.0f, 0.0f, false, false, false, false, 0, true);
                             Function.Call(Hash.REQUEST_ANIM_DICT, "anim@scripted@heist@ig1_table_grab@cash@male@");
                             alridex2 = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, gold.Position.X, gold.Position.Y, gold.Position.Z, gold.Rotation.X, gold.Rotation.Y, gold.Rotation.Z, 2);
                             extra = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, gold.Position.X, gold.Position.Y, gold.Position.Z, gold.Rotation.X, gold.Rotation.Y, gold.Rotation.Z, 2);
@@ -862,7 +862,7 @@ namespace YatchRobbery
                         weedfinishint++;
                         gold?.Delete();
                         cashspeed = 0.5f;
-                        handcashpropasd2.Delete();
+                        handcashprop.Delete();
                         Game.Player.Character.Task.ClearAll();
                         weedint = 0;
                     }
@@ -908,9 +908,9 @@ namespace YatchRobbery
                             if (model1.IsValid && model1.IsInCdImage)
                             {
                                 while (!model1.IsLoaded) Script.Wait(50);
-                                handcashpropasd2 = World.CreateProp(model1, Game.Player.Character.Position, false, false);
-                                handcashpropasd2.IsCollisionEnabled = false;
-                                handcashpropasd2.IsVisible = false;
+                                handcashprop = World.CreateProp(model1, Game.Player.Character.Position, false, false);
+                                handcashprop.IsCollisionEnabled = false;
+                                handcashprop.IsVisible = false;
                                 cokeint = 10;
                             }
                         }
@@ -941,9 +941,9 @@ namespace YatchRobbery
                         {
                             TimerBar = true;
                             TimerBarInt = 10;
-                            handcashpropasd2.IsCollisionEnabled = false;
-                            handcashpropasd2.IsVisible = false;
-                            Function.Call(Hash.ATTACH_ENTITY_TO_ENTITY, handcashpropasd2, Game.Player.Character, 60309, 0.00f, 0.000f, 0.0000f, 0.0f, 0.0f, 0.0f, false, false, false, false, 0, true);
+                            handcashprop.IsCollisionEnabled = false;
+                            handcashprop.IsVisible = false;
+                            Function.Call(Hash.ATTACH_ENTITY_TO_ENTITY, handcashprop, Game.Player.Character, 60309, 0.00f, 0.000f, 0.0000f, 0.0f, 0.0f, 0.0f, false, false, false, false, 0, true);
                             Function.Call(Hash.REQUEST_ANIM_DICT, "anim@scripted@heist@ig1_table_grab@cash@male@");
                             alridex2 = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, gold.Position.X, gold.Position.Y, gold.Position.Z, gold.Rotation.X, gold.Rotation.Y, gold.Rotation.Z, 2);
                             extra = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, gold.Position.X, gold.Position.Y, gold.Position.Z, gold.Rotation.X, gold.Rotation.Y, gold.Rotation.Z, 2);
@@ -1024,7 +1024,7 @@ namespace YatchRobbery
                         cokefinishint++;
                         gold?.Delete();
                         cashspeed = 0.5f;
-                        handcashpropasd2.Delete();
+                        handcashprop.Delete();
                         Game.Player.Character.Task.ClearAll();
                         cokeint = 0;
                     }
@@ -1074,9 +1074,9 @@ namespace YatchRobbery
                             if (model1.IsValid && model1.IsInCdImage)
                             {
                                 while (!model1.IsLoaded) Script.Wait(50);
-                                handcashpropasd2 = World.CreateProp(model1, Game.Player.Character.Position, false, false);
-                                handcashpropasd2.IsCollisionEnabled = false;
-                                handcashpropasd2.IsVisible = false;
+                                handcashprop = World.CreateProp(model1, Game.Player.Character.Position, false, false);
+                                handcashprop.IsCollisionEnabled = false;
+                                handcashprop.IsVisible = false;
                                 goldint = 10;
                             }
                         }
@@ -1108,9 +1108,9 @@ namespace YatchRobbery
                             // LeSecondBool2.
                             TimerBar2 = true;
                             TimerBarInt2 = 10;
-                            handcashpropasd2.IsCollisionEnabled = false;
-                            handcashpropasd2.IsVisible = false;
-                            Function.Call(Hash.ATTACH_ENTITY_TO_ENTITY, handcashpropasd2, Game.Player.Character, 60309, 0.00f, 0.000f, 0.0000f, 0.0f, 0.0f, 0.0f, false, false, false, false, 0, true);
+                            handcashprop.IsCollisionEnabled = false;
+                            handcashprop.IsVisible = false;
+                            Function.Call(Hash.ATTACH_ENTITY_TO_ENTITY, handcashprop, Game.Player.Character, 60309, 0.00f, 0.000f, 0.0000f, 0.0f, 0.0f, 0.0f, false, false, false, false, 0, true);
                             Function.Call(Hash.REQUEST_ANIM_DICT, "anim@scripted@heist@ig1_table_grab@gold@male@");
                             alridex2 = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, gold.Position.X, gold.Position.Y, gold.Position.Z, gold.Rotation.X, gold.Rotation.Y, gold.Rotation.Z, 2);
                             extra = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, gold.Position.X, gold.Position.Y, gold.Position.Z, gold.Rotation.X, gold.Rotation.Y, gold.Rotation.Z, 2);
@@ -1196,7 +1196,7 @@ namespace YatchRobbery
                         // Only the gold grab raises Main.checkint, once per finished gold grab.
                         Main.checkint++;
                         goldfinishint++;
-                        handcashpropasd2.Delete();
+                        handcashprop.Delete();
                         Game.Player.Character.Task.ClearAll();
                         goldint = 0;
                     }
