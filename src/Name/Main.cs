@@ -114,8 +114,8 @@ namespace Name {
             // tick while draw is set.
             if (draw)
             {
-                drawSprite2("timerbars", "all_black_bg", 0.89f, 0.97f, 0.21f, 0.04f);
-                drawText2("TAKE", 0.88f, 0.957f, 0.35f, 255, 255, 255);
+                drawSprite("timerbars", "all_black_bg", 0.89f, 0.97f, 0.21f, 0.04f);
+                drawText("TAKE", 0.88f, 0.957f, 0.35f, 255, 255, 255);
                 drawNumber(take, 0.91f, 0.952f, 0.48f, 114, 204, 114);
             }
 
@@ -699,27 +699,27 @@ namespace Name {
                             // entry supplies only the position and the heading, which is the Z of
                             // its rotation.
                             pList.Add(World.CreatePed("mp_m_freemode_01", PedPos[i], PedRot[i].Z));
-                            Ped hen = pList[i];
-                            while (hen == null)
+                            Ped guard = pList[i];
+                            while (guard == null)
                             {
                                 Script.Wait(50);
-                                hen = pList[i] = World.CreatePed("mp_m_freemode_01", PedPos[i], PedRot[i].Z);
+                                guard = pList[i] = World.CreatePed("mp_m_freemode_01", PedPos[i], PedRot[i].Z);
                             }
 
                             // The guard is frozen while it is moved and rotated, then unfrozen so
                             // it can move again.
-                            hen.IsPositionFrozen = true;
+                            guard.IsPositionFrozen = true;
                             //position
-                            hen.Position = PedPos[i];
-                            hen.Rotation = PedRot[i];
-                            hen.IsPositionFrozen = false;
+                            guard.Position = PedPos[i];
+                            guard.Rotation = PedRot[i];
+                            guard.IsPositionFrozen = false;
                             // Until the raid starts, guards ignore events, so they do not react to
                             // the player early. Case 5 turns this back off.
-                            hen.BlockPermanentEvents = true;
+                            guard.BlockPermanentEvents = true;
                             // Guards start at 100 health. Starting the raid adds 300 health and
                             // 300 armor to each.
-                            hen.Health = 100;
-                            hen.RelationshipGroup = rsg;
+                            guard.Health = 100;
+                            guard.RelationshipGroup = rsg;
 
                             // Component slots set the guard's outfit. The second number is the
                             // slot, the third is the drawable, then the texture, then the palette
@@ -733,7 +733,7 @@ namespace Name {
                             Function.Call(Hash.SET_PED_COMPONENT_VARIATION, pList[i], 8, 164, 0, 2);
                             Function.Call(Hash.SET_PED_COMPONENT_VARIATION, pList[i], 11, 328, 0, 2);
 
-                            if (hen != null && hen.Exists())
+                            if (guard != null && guard.Exists())
                             {
                                 // The upper bound of this native is exclusive, so random is 0 to
                                 // 7. Each of the eight values gives one weapon below.
@@ -742,35 +742,35 @@ namespace Name {
                                 {
                                     // An ammo count of -1 together with the two true flags gives
                                     // the weapon, equips it and puts it in hand.
-                                    hen.Weapons.Give(WeaponHash.MicroSMG, -1, true, true);
+                                    guard.Weapons.Give(WeaponHash.MicroSMG, -1, true, true);
                                 }
                                 if (random == 1)
                                 {
-                                    hen.Weapons.Give(WeaponHash.CombatPistol, -1, true, true);
+                                    guard.Weapons.Give(WeaponHash.CombatPistol, -1, true, true);
                                 }
                                 if (random == 2)
                                 {
-                                    hen.Weapons.Give(WeaponHash.Pistol, -1, true, true);
+                                    guard.Weapons.Give(WeaponHash.Pistol, -1, true, true);
                                 }
                                 if (random == 3)
                                 {
-                                    hen.Weapons.Give(WeaponHash.AssaultRifle, -1, true, true);
+                                    guard.Weapons.Give(WeaponHash.AssaultRifle, -1, true, true);
                                 }
                                 if (random == 4)
                                 {
-                                    hen.Weapons.Give(WeaponHash.CarbineRifle, -1, true, true);
+                                    guard.Weapons.Give(WeaponHash.CarbineRifle, -1, true, true);
                                 }
                                 if (random == 5)
                                 {
-                                    hen.Weapons.Give(WeaponHash.SMG, -1, true, true);
+                                    guard.Weapons.Give(WeaponHash.SMG, -1, true, true);
                                 }
                                 if (random == 6)
                                 {
-                                    hen.Weapons.Give(WeaponHash.PumpShotgun, -1, true, true);
+                                    guard.Weapons.Give(WeaponHash.PumpShotgun, -1, true, true);
                                 }
                                 if (random == 7)
                                 {
-                                    hen.Weapons.Give(WeaponHash.MiniSMG, -1, true, true);
+                                    guard.Weapons.Give(WeaponHash.MiniSMG, -1, true, true);
                                 }
                             }
                         }
@@ -940,16 +940,16 @@ namespace Name {
                             GTA.UI.Screen.ShowHelpTextThisFrame("Press ~INPUT_CONTEXT~ to start the ~b~Heist");
                             if (Game.IsControlJustPressed(GTA.Control.Context))
                             {
-                                foreach (Ped in0 in pList)
+                                foreach (Ped guard in pList)
                                 {
-                                    if (in0 != null)
+                                    if (guard != null)
                                     {
-                                        in0.BlockPermanentEvents = false;
+                                        guard.BlockPermanentEvents = false;
                                         // This adds to the guard's current health and armor and
                                         // does not set a fixed value. Guards that have already
                                         // been hurt end up with less.
-                                        in0.Health = in0.Health + 300;
-                                        in0.Armor = in0.Armor + 300;
+                                        guard.Health = guard.Health + 300;
+                                        guard.Armor = guard.Armor + 300;
                                     }
                                 }
                                 // The state changes only on the tick the Context control is first
@@ -1210,7 +1210,7 @@ namespace Name {
         private void onKeyDown(object sender, KeyEventArgs e)
         {
         }
-        private void drawSprite2(string textureDict, string textureName, float screenX, float screenY, float width, float height)
+        private void drawSprite(string textureDict, string textureName, float screenX, float screenY, float width, float height)
         {
 
             // The dictionary is requested on every frame. The sprite is drawn only after it
@@ -1245,7 +1245,7 @@ namespace Name {
             }
 
         }
-        private void drawText2(string text, float x, float y, float scale, int r, int g, int b)
+        private void drawText(string text, float x, float y, float scale, int r, int g, int b)
         {
             Function.Call(Hash.BEGIN_TEXT_COMMAND_DISPLAY_TEXT, new InputArgument[]
             {
@@ -1266,7 +1266,7 @@ namespace Name {
                 0.1
             });
         }
-        private void drawNumber(int moneh, float x, float y, float scale, int r, int g, int b)
+        private void drawNumber(int money, float x, float y, float scale, int r, int g, int b)
         {
             Function.Call(Hash.BEGIN_TEXT_COMMAND_DISPLAY_TEXT, new InputArgument[]
             {
@@ -1274,13 +1274,13 @@ namespace Name {
             });
             Function.Call(Hash.ADD_TEXT_COMPONENT_INTEGER, new InputArgument[]
             {
-                moneh
+                money
             });
             // The "ESDOLLA" text format expects a number. The formatted-integer component with 1
             // adds thousands separators to the take.
             Function.Call(Hash.ADD_TEXT_COMPONENT_FORMATTED_INTEGER, new InputArgument[]
             {
-                moneh,
+                money,
                 1
             });
             Function.Call(Hash.SET_TEXT_COLOUR, r, g, b, 255);
