@@ -305,8 +305,7 @@ namespace YatchRobbery
 
                                         // Colour-coded label placed after the help-text prefix;
                                         // ~g~ shows it green.
-                                        var type = "~g~cash";
-                                        cashgrab(cashprop, type);
+                                        cashgrab(cashprop, "~g~cash");
                                     }
                                 }
                             }
@@ -321,8 +320,7 @@ namespace YatchRobbery
                                 if (array[i].Model == new Model("h4_prop_h4_weed_stack_01a") && (weedint == 0 || array[i].Handle == weedprop.Handle))
                                 {
                                     weedprop = array[i];
-                                    var type2 = "~g~weed";
-                                    weedgrab(weedprop, type2);
+                                    weedgrab(weedprop, "~g~weed");
                                     }
                             }
                         }
@@ -335,8 +333,7 @@ namespace YatchRobbery
                                 if (array[i].Model == new Model("h4_prop_h4_coke_stack_01a") && (cokeint == 0 || array[i].Handle == cokeprop.Handle))
                                 {
                                     cokeprop = array[i];
-                                    var type3 = "~g~coke";
-                                    cokegrab(cokeprop, type3);
+                                    cokegrab(cokeprop, "~g~coke");
                                     }
                             }
                         }
@@ -350,8 +347,7 @@ namespace YatchRobbery
                                 if (array[i].Model == new Model("h4_prop_h4_gold_stack_01a") && (goldint == 0 || array[i].Handle == goldprop.Handle))
                                 {
                                     goldprop = array[i];
-                                    var type4 = "~y~gold";
-                                    goldgrab(goldprop, type4);
+                                    goldgrab(goldprop, "~y~gold");
                                     }
                             }
                         }
